@@ -1,0 +1,6 @@
+public sealed class ExportOptions
+{
+	public string FolderPath = string.Empty;
+
+	public bool IncludeHidden = true;
+}

@@ -1,0 +1,6 @@
+public sealed class Marker
+{
+	public Marker()
+	{
+	}
+}
