@@ -755,7 +755,7 @@ namespace VidInfo
 					pFFMPEG_Info.RedirectStandardOutput = true;
 					pFFMPEG_Info.RedirectStandardError = true;
 					pFFMPEG_Info.StandardOutputEncoding = System.Text.Encoding.UTF8;
-					pFFMPEG_Info.FileName = "ffmpeg.exe";
+					pFFMPEG_Info.FileName = Utils.WindowsEnvironment ? "ffmpeg.exe" : "ffmpeg";
 					pFFMPEG_Info.CreateNoWindow = true;
 					pFFMPEG_Info.WorkingDirectory = System.IO.Directory.GetCurrentDirectory();
 					pFFMPEG.StartInfo = pFFMPEG_Info;

@@ -21,10 +21,10 @@ namespace VidInfo
         {
             try
             {
-                string strExePath2 = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(@"\"));
+                string strExePath2 = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar));
 
                 FileAnalyzed = sFileName;
-                if (DiskTools.FileExists(strExePath2 + "\\MediaInfo.dll") == false)
+                if (DiskTools.FileExists(Path.Combine(strExePath2, "MediaInfo.dll")) == false)
                 {
                     Valid = false;
                     return;

@@ -106,6 +106,11 @@ namespace VidInfo
                 }
             }
 
+            Run(FileName, FFProbe, MediaInfo, FFMPEG, Combined, is3DMVC, is3DTAB, debugInGermany);
+        }
+
+        static void Run(string FileName, bool FFProbe, bool MediaInfo, bool FFMPEG, bool Combined, bool is3DMVC, bool is3DTAB, bool debugInGermany)
+        {
             string Results;
 
             if (is3DMVC)
@@ -114,7 +119,7 @@ namespace VidInfo
                 {
                     try
                     {
-                        Image MyFile1 = Utils.LoadPictureFromDisk(FileName + "\\thumbnail_" + Loop.ToString("000000") + ".png");
+                        Image MyFile1 = Utils.LoadPictureFromDisk(Path.Combine(FileName, "thumbnail_" + Loop.ToString("000000") + ".png"));
                         Bitmap MyFile1Bitmap = new Bitmap(MyFile1);
                         Bitmap MyFile1BitmapL = MyFile1Bitmap.Clone(new Rectangle(0, 0, MyFile1.Width / 2, MyFile1.Height), MyFile1Bitmap.PixelFormat);
                         Bitmap MyFile1BitmapR = new Bitmap(MyFile1);
@@ -127,7 +132,7 @@ namespace VidInfo
 
                         Bitmap CompareResult = Utils.PixelDiff(MyFile1BitmapL, MyFile1BitmapR2);
                         Bitmap CompareResultFake1 = (Bitmap)CompareResult.Clone();
-                        Utils.SaveImage_HQ(FileName + "\\result_" + Loop.ToString("000000") + ".png", CompareResult);
+                        Utils.SaveImage_HQ(Path.Combine(FileName, "result_" + Loop.ToString("000000") + ".png"), CompareResult);
 
                         try
                         {
@@ -176,7 +181,7 @@ namespace VidInfo
                 {
                     try
                     {
-                        Image MyFile1 = Utils.LoadPictureFromDisk(FileName + "\\thumbnail_" + Loop.ToString("000000") + ".png");
+                        Image MyFile1 = Utils.LoadPictureFromDisk(Path.Combine(FileName, "thumbnail_" + Loop.ToString("000000") + ".png"));
                         Bitmap MyFile1Bitmap = new Bitmap(MyFile1);
                         Bitmap MyFile1BitmapL = MyFile1Bitmap.Clone(new Rectangle(0, 0, MyFile1.Width, MyFile1.Height / 2), MyFile1Bitmap.PixelFormat);
                         Bitmap MyFile1BitmapR = new Bitmap(MyFile1);
@@ -189,7 +194,7 @@ namespace VidInfo
 
                         Bitmap CompareResult = Utils.PixelDiff(MyFile1BitmapL, MyFile1BitmapR2);
                         Bitmap CompareResultFake1 = (Bitmap)CompareResult.Clone();
-                        Utils.SaveImage_HQ(FileName + "\\result_" + Loop.ToString("000000") + ".png", CompareResult);
+                        Utils.SaveImage_HQ(Path.Combine(FileName, "result_" + Loop.ToString("000000") + ".png"), CompareResult);
 
                         try
                         {

@@ -16,6 +16,65 @@ namespace VidInfo {
 			Console.WriteLine (s);
 		}
 
+		public static bool WindowsEnvironment {
+			get { return (Environment.OSVersion.Platform != PlatformID.Unix && Environment.OSVersion.Platform != PlatformID.MacOSX); }
+		}
+
+		public static bool ValidText (string s) {
+			return (!string.IsNullOrEmpty (s) && s.Trim ().Length > 0);
+		}
+
+		public static bool CBool (object oData, bool bDefault = false) {
+			var s = oData == null ? string.Empty : oData.ToString ().Trim ().ToLower ();
+
+			if (s == "1" || s == "true" || s == "yes") {
+				return (true);
+			}
+
+			if (s == "0" || s == "false" || s == "no") {
+				return (false);
+			}
+
+			return (bDefault);
+		}
+
+		public static double CDbl_FFPROBE (object oData, double dDefault = 0.0) {
+			double dReturn;
+
+			if (oData != null && Double.TryParse (oData.ToString ().Trim (), NumberStyles.Float, CultureInfo.InvariantCulture, out dReturn)) {
+				return (dReturn);
+			}
+
+			return (dDefault);
+		}
+
+		public static string ReplaceCharacters (string sText, char[] cFind, string sReplace) {
+			foreach (var c in cFind) {
+				sText = sText.Replace (c.ToString (), sReplace);
+			}
+
+			return (sText);
+		}
+
+		public enum StringReplacePosition {
+			Anywhere,
+			Beginning,
+		}
+
+		public static string StringReplace (string sText, string sFind, string sReplace, bool bIgnoreCase = false, StringReplacePosition pPosition = StringReplacePosition.Anywhere) {
+			var comparison = bIgnoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;
+
+			if (pPosition == StringReplacePosition.Beginning) {
+				return (sText.StartsWith (sFind, comparison) ? sReplace + sText.Substring (sFind.Length) : sText);
+			}
+
+			for (var i = sText.IndexOf (sFind, comparison); i >= 0; i = sText.IndexOf (sFind, i + sReplace.Length, comparison)) {
+				sText = sText.Substring (0, i) + sReplace + sText.Substring (i + sFind.Length);
+			}
+
+			return (sText);
+		}
+
 		public static string PrettyAudioChannels (object count) {
 			var ChannelCount = count.ToString ();
 
@@ -296,6 +355,10 @@ namespace VidInfo {
 
 		public static string Chopper (string sText, string sSearch, string sEnd) {
 			return (Chopper (sText, sSearch, sEnd, 0));
+		}
+
+		public static string Chopper (string sText, string sSearch) {
+			return (Chopper (sText, sSearch, null, 0));
 		}
 
 

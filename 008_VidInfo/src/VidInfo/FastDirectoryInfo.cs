@@ -1,0 +1,12 @@
+namespace VidInfo {
+
+	public class FastDirectoryInfo {
+
+		public string FullName = string.Empty;
+
+		public FastDirectoryInfo (string path) {
+			FullName = path;
+		}
+
+	}
+}
