@@ -10,9 +10,6 @@ namespace VidInfo.MediaInfoLib {
 		Video,
 		Audio,
 		Text,
-		Other,
-		Image,
-		Menu,
 	}
 
 	public enum InfoKind {
