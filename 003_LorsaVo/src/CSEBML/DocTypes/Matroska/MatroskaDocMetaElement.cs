@@ -29,6 +29,14 @@ namespace LorsaVo.CSEBML.DocTypes.Matroska
 				((options[4]=='W')  ?   (int)MatroskaVersion.WebM  :   0) ));
         }
 
+        /// <summary>
+        /// An entry of the metaList table, which pairs an element ID with its value check only.
+        /// </summary>
+        public MatroskaDocMetaElement(int id, Predicate<object> rangeCheck)
+        {
+            this.setId(id);
+            this.setRangeCheck(rangeCheck);
+        }
 
         /// <summary>
         /// Gets whether the element is mandatory

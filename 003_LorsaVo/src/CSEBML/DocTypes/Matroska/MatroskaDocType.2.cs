@@ -214,5 +214,21 @@ namespace LorsaVo.CSEBML.DocTypes.Matroska
             yield return new MatroskaDocMetaElement(0x4487,     "", null,         null,                 new[] { SimpleTag.Id },                  "TagString");
             yield return new MatroskaDocMetaElement(0x4485,     "", null,         null,                 new[] { SimpleTag.Id },                  "TagBinary");
         }
+
+        static bool IsNotZero(object b) { return b is ulong && (ulong)b != 0; }
+        static bool IsGreaterThanZero(object b) { return (b is float || b is double) && Convert.ToDouble(b) > 0; }
+        static bool IsZeroOrOne(object b) { return b is ulong && (ulong)b <= 1; }
+        static bool IsValidTrackType(object b) { return b is ulong && (ulong)b >= 1 && (ulong)b <= 254; }
+        static bool IsValidFlagEnabled(object b) { return IsZeroOrOne(b); }
+
+        // The rest check as the metaList rules of their elements do.
+        static bool IsValidSegmentUid(object b) { return metaList[SegmentUID.Id].RangeCheck(b); }
+        static bool IsValidDuration(object b) { return metaList[Duration.Id].RangeCheck(b); }
+        static bool IsValidBlockAddId(object b) { return metaList[BlockAddID.Id].RangeCheck(b); }
+        static bool IsValidTrackNumber(object b) { return metaList[TrackNumber.Id].RangeCheck(b); }
+        static bool IsValidTrackUid(object b) { return metaList[TrackUID.Id].RangeCheck(b); }
+        static bool IsValidFlagDefault(object b) { return metaList[FlagDefault.Id].RangeCheck(b); }
+        static bool IsValidFlagForced(object b) { return metaList[FlagForced.Id].RangeCheck(b); }
+        static bool IsValidFlagLacing(object b) { return metaList[FlagLacing.Id].RangeCheck(b); }
     }
 }

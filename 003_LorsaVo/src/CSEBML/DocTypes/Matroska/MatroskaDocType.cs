@@ -17,7 +17,7 @@ namespace LorsaVo.CSEBML.DocTypes.Matroska
     /// <summary>
     /// Provides an EBML document type for parsing MKV and MKA audio/video files.
     /// </summary>
-    public class MatroskaDocType : EBMLDocType
+    public partial class MatroskaDocType : EBMLDocType
     {
         #region Element Definitions
         /// <summary>

@@ -1,0 +1,10 @@
+using System;
+
+namespace LorsaVo.MkvTitleEdit {
+    partial class EditMkvAttributesForm {
+        [STAThread]
+        static void Main() {
+            Run();
+        }
+    }
+}
