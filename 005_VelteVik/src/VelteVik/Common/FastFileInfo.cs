@@ -272,7 +272,7 @@ namespace VelteVik.Common
 					try
 					{
 						this._fileNameCache =
-							this._fullnameCache.Substring(this._fullnameCache.LastIndexOf('\\') + 1);
+							this._fullnameCache.Substring(this._fullnameCache.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 					}
 					catch { }
 				}
@@ -318,7 +318,7 @@ namespace VelteVik.Common
 					try
 					{
 						this._directoryCache =
-							this._fullnameCache.Substring(0, this._fullnameCache.LastIndexOf('\\'));
+							this._fullnameCache.Substring(0, this._fullnameCache.LastIndexOf(Path.DirectorySeparatorChar));
 						if (this._directoryCache.EndsWith(":")) this._directoryCache += @"\";
 					}
 					catch { }
@@ -388,8 +388,8 @@ namespace VelteVik.Common
 				try
 				{
 					string temp =
-							this.GetDirectoryPath().Substring(0, this.GetDirectoryPath().LastIndexOf('\\'));
-					if (!temp.Contains(@"\")) temp += @"\";
+							this.GetDirectoryPath().Substring(0, this.GetDirectoryPath().LastIndexOf(Path.DirectorySeparatorChar));
+					if (!temp.Contains(Path.DirectorySeparatorChar)) temp += Path.DirectorySeparatorChar;
 					this._fgrandparent = new PathInfo(temp);
 				}
 				catch { }

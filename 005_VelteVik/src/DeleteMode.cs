@@ -1,0 +1,6 @@
+public enum DeleteMode
+{
+	Normal,
+	SkipLinks,
+	LinksOnly
+}

@@ -1,0 +1,10 @@
+using System;
+
+public sealed partial class LogStamp
+{
+	/// <summary>Starts the clock.</summary>
+	private void abe()
+	{
+		this._Time = DateTime.Now;
+	}
+}

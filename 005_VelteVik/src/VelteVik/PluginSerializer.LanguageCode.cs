@@ -1,0 +1,50 @@
+namespace VelteVik
+{
+	public sealed partial class PluginSerializer
+	{
+		/// <summary>The languages that the base-language setting can name.</summary>
+		public enum LanguageCode
+		{
+			Albanian,
+			Arabic,
+			Bengali,
+			Bosnian,
+			Bulgarian,
+			Croatian,
+			Czech,
+			Danish,
+			English,
+			Estonian,
+			Finnish,
+			French,
+			German,
+			Greek,
+			Hebrew,
+			Hindi,
+			Hungarian,
+			Indonesian,
+			Italian,
+			Japanese,
+			Korean,
+			Lithuanian,
+			Macedonian,
+			Malay,
+			Norwegian,
+			Persian,
+			Polish,
+			Portuguese,
+			PortugueseBrazilian,
+			Romanian,
+			Russian,
+			Serbian,
+			Slovak,
+			Slovenian,
+			Spanish,
+			Swedish,
+			Thai,
+			Turkish,
+			Ukrainian,
+			Vietnamese,
+		}
+	}
+}

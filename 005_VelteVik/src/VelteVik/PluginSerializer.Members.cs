@@ -1,0 +1,40 @@
+using System.Xml.Serialization;
+
+using VelteVik.Common;
+
+namespace VelteVik
+{
+	public sealed partial class PluginSerializer
+	{
+		/// <summary>A plug-in's movie details as the plug-in writes them (older plug-ins wrote a Subtitle root).</summary>
+		[XmlRoot("MCM_MovieInfo")]
+		public sealed class MovieInfo_FromPlugin
+		{
+		}
+
+		/// <summary>True in a debug build: error reports then carry their full details.</summary>
+		public static bool hcc()
+		{
+#if DEBUG
+			return true;
+#else
+			return false;
+#endif
+		}
+
+		public static void iks(string text)
+		{
+			Utils.iev(text);
+		}
+
+		public static void Error_Log_Wrapper(string text)
+		{
+			Utils.iev(text);
+		}
+
+		public static void MCE(string text)
+		{
+			Utils.iev(text);
+		}
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace VelteVik
+{
+	internal static partial class Program
+	{
+		/// <summary>True on a 64-bit system, where 32-bit programs and their registry keys stand apart.</summary>
+		internal static bool hju
+		{
+			get { return Environment.Is64BitOperatingSystem; }
+		}
+	}
+}

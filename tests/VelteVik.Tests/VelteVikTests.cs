@@ -1,0 +1,103 @@
+// Tests of VelteVik's classes through their own code; prints "N passed, N failed".
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using VelteVik;
+using VelteVik.Common;
+
+static class VelteVikTests
+{
+    static int passed, failed;
+    static readonly string Dir = Path.Combine(Path.GetTempPath(), "veltevik-tests-" + Process.GetCurrentProcess().Id);
+
+    static void Check(string name, bool ok)
+    {
+        if (ok) passed++; else failed++;
+        Console.WriteLine((ok ? "PASS " : "FAIL ") + name);
+    }
+
+    static string Put(string name, string text)
+    {
+        string path = Path.Combine(Dir, name);
+        Directory.CreateDirectory(Path.GetDirectoryName(path));
+        File.WriteAllText(path, text);
+        return path;
+    }
+
+    static int Score(string name, int size, bool source)
+    {
+        Type type = typeof(General).Assembly.GetType("VelteVik.TitleQualityScorer");
+        object scorer = Activator.CreateInstance(type, name, size, null);
+        return (int)type.GetMethod(source ? "ComputeSourceScore" : "ComputeQualityScore").Invoke(scorer, null);
+    }
+
+    static int Main()
+    {
+        Directory.CreateDirectory(Dir);
+        Utils.SettingsFile = Put("settings.ini", MCM_Strings.BaseLanguage + "=German\n");
+        try
+        {
+            // Files: the folder's files come in reading order, hidden ones left out
+            Put("media/Movie 10.mkv", "10"); Put("media/Movie 9.mkv", "9"); Put("media/.hidden.mkv", "h");
+            string[] files = FileHelper.GetFiles(Path.Combine(Dir, "media"), "*", SearchOption.TopDirectoryOnly, false);
+            Check("GetFiles lists visible files in natural order", files.Length == 2 && files[0].EndsWith("Movie 9.mkv") && files[1].EndsWith("Movie 10.mkv"));
+            Check("GetFiles of a missing folder is empty", FileHelper.GetFiles(Path.Combine(Dir, "none"), "*", SearchOption.TopDirectoryOnly, false).Length == 0);
+
+            // Copy and move: no overwrite unless forced; a forced move replaces the target and removes the source
+            string a = Put("move/a.txt", "new"), b = Put("move/b.txt", "old");
+            Check("CopyFile keeps an existing target", !FileHelper.CopyFile(a, b) && File.ReadAllText(b) == "old");
+            Check("MoveOrCopyFile refuses an existing target unless forced", !FileHelper.MoveOrCopyFile(a, b, false, false) && File.Exists(a));
+            Check("MoveOrCopyFile forced replaces the target and removes the source", FileHelper.MoveOrCopyFile(a, b, true, false) && !File.Exists(a) && File.ReadAllText(b) == "new");
+            Check("DeleteDirectory removes a folder with its files", FileHelper.DeleteDirectory(Path.Combine(Dir, "move"), DeleteMode.Normal, false) && !Directory.Exists(Path.Combine(Dir, "move")));
+
+            // Encrypted files read back as written; the file itself holds no plain text
+            string secret = Path.Combine(Dir, "secret.dat");
+            FileHelper.WriteEncryptedFile(secret, Encoding.UTF8.GetBytes("plug-in settings"));
+            Check("WriteEncryptedFile and ReadEncryptedFile round-trip", Encoding.UTF8.GetString(FileHelper.ReadEncryptedFile(secret)) == "plug-in settings" && !File.ReadAllText(secret).Contains("settings"));
+            Check("ReadEncryptedFile of a missing file is null", FileHelper.ReadEncryptedFile(secret + ".none") == null);
+
+            // File names: name, extension, parent folder, size
+            var info = new FastFileInfo(files[0]);
+            Check("FastFileInfo splits a path", info.GetFileName() == "Movie 9.mkv" && info.GetFileNameWithoutExtension() == "Movie 9" && info.GetExtension() == ".mkv" && info.GetDirectoryPath() == Path.Combine(Dir, "media") && info.GetFileSize() == 1);
+
+            // Plug-in data: what is written as XML loads back; broken XML gives an empty result
+            var details = new MCM_Common.PluginDetails { Name = "Fetcher", Version = "1.2", PluginSystemVersion = 2.5, PluginType = MCM_Common.PluginTypes.MovieMetaFetcher };
+            var back = PluginSerializer.DeserializePluginDetails(PluginSerializer.SerializeToXml(details));
+            Check("plug-in details save and load", back.Name == "Fetcher" && back.Version == "1.2" && back.PluginSystemVersion == 2.5 && back.PluginType == MCM_Common.PluginTypes.MovieMetaFetcher);
+            var result = PluginSerializer.DeserializeMovieResult(PluginSerializer.SerializeToXml(new MCM_Common.MovieResult { ID = "tt01", Title = "Alien", Year = "1979" }));
+            Check("movie result saves and loads", result.ID == "tt01" && result.Title == "Alien" && result.Year == "1979");
+            Check("broken movie result XML gives an empty result", PluginSerializer.DeserializeMovieResult("<MovieResult>").Title == string.Empty);
+            Check("base language comes from the settings", PluginSerializer.ToLanguageCode() == PluginSerializer.LanguageCode.German && PluginSerializer.ToSublightLanguage() == Sublight.Plugins.SubtitleProvider.Types.Language.German);
+
+            // Title quality: bigger files score higher
+            Check("title quality rises with size", Score("movie", 10240, false) == 10 && Score("movie", 900, false) == 3 && Score("movie", 100, false) == 0);
+
+            // Categories: a folded variant takes its keyword's label; a marker group's first keyword wins; else the default
+            Check("Categorize folds a variant into its keyword", General.Categorize("x " + StringTable.Get(-2123942787)) == StringTable.Get(-2124259068));
+            Check("Categorize marker group", General.Categorize(StringTable.Get(-2124243686) + StringTable.Get(-2124243823) + StringTable.Get(-2123940115)) == StringTable.Get(-2123945395));
+            Check("Categorize default", General.Categorize("plain") == StringTable.Get(-2124339550));
+
+            // Error reports name the exception, its message and the inner one
+            Exception error;
+            try { throw new InvalidOperationException("outer", new IOException("inner")); } catch (Exception ex) { error = ex; }
+            string report = DiagnosticsHelper.DescribeExceptionChain(error);
+            Check("error report carries the chain", report.Contains("InvalidOperationException") && report.Contains("outer") && report.Contains("inner"));
+            Check("error report of no exception", DiagnosticsHelper.DescribeException(null) == StringTable.emz(-2124244026));
+
+            // Checksums: CRC-32 of the standard check string
+            Check("Crc32Hasher", BitConverter.ToString(new Crc32Hasher().ComputeHash(Encoding.ASCII.GetBytes("123456789"))) == "CB-F4-39-26");
+        }
+        catch (Exception ex)
+        {
+            Check("no unexpected exception: " + ex, false);
+        }
+        finally
+        {
+            try { Directory.Delete(Dir, true); } catch { }
+        }
+        Console.WriteLine(passed + " passed, " + failed + " failed");
+        return failed > 0 ? 1 : 0;
+    }
+}
