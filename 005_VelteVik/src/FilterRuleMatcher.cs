@@ -12,7 +12,6 @@ using VelteVik.Common;
 using MonoTorrent.Common;
 using Ionic.Zip;
 using VelteVik.Plugins;
-using VelteVik.Tv;
 using Newtonsoft.Json;
 
 public sealed class FilterRuleMatcher

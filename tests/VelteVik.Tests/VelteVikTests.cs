@@ -4,8 +4,10 @@ using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Text;
+using System.Collections.Generic;
 using VelteVik;
 using VelteVik.Common;
+using VelteVik.Downloading;
 
 static class VelteVikTests
 {
@@ -31,6 +33,22 @@ static class VelteVikTests
         Type type = typeof(General).Assembly.GetType("VelteVik.TitleQualityScorer");
         object scorer = Activator.CreateInstance(type, name, size, null);
         return (int)type.GetMethod(source ? "ComputeSourceScore" : "ComputeQualityScore").Invoke(scorer, null);
+    }
+
+    // A multi-file .torrent: name, then (path, length) pairs
+    static string Torrent(string name, params object[] files)
+    {
+        var list = new StringBuilder();
+        for (int i = 0; i < files.Length; i += 2)
+            list.Append("d6:lengthi" + files[i + 1] + "e4:pathl" + files[i].ToString().Length + ":" + files[i] + "ee");
+        string path = Path.Combine(Dir, name + ".torrent");
+        File.WriteAllText(path, "d4:infod5:filesl" + list + "e4:name" + name.Length + ":" + name + "ee");
+        return path;
+    }
+
+    static FilterRule Rule(FilterRuleType type, object value)
+    {
+        return new FilterRule { Type = type, Parameter = value };
     }
 
     static int Main()
@@ -70,6 +88,21 @@ static class VelteVikTests
             Check("movie result saves and loads", result.ID == "tt01" && result.Title == "Alien" && result.Year == "1979");
             Check("broken movie result XML gives an empty result", PluginSerializer.DeserializeMovieResult("<MovieResult>").Title == string.Empty);
             Check("base language comes from the settings", PluginSerializer.ToLanguageCode() == PluginSerializer.LanguageCode.German && PluginSerializer.ToSublightLanguage() == Sublight.Plugins.SubtitleProvider.Types.Language.German);
+
+            // Filter rules on a torrent: every rule must match; a failing one decides; an unreadable file is untested
+            string torrent = Torrent("Movie.2010.1080p-GRP", "Movie.2010.1080p-GRP.mkv", 3000, "sample.mkv", 20);
+            var rules = new List<FilterRule> { Rule(FilterRuleType.Title_MustMatch, "movie.*"), Rule(FilterRuleType.Extensions_MustInclude, "MKV"), Rule(FilterRuleType.TotalSize_Minimum, 3000L), Rule(FilterRuleType.Keywords_MustMatch, "-1080p GRP-") };
+            Check("torrent passes all its rules", FilterRuleMatcher.MatchAllTorrentRules(torrent, string.Empty, rules) == FilterRuleMatchResult.Matched);
+            rules.Add(Rule(FilterRuleType.TotalSize_Maximum, 2000L));
+            Check("torrent fails a size rule", FilterRuleMatcher.MatchAllTorrentRules(torrent, string.Empty, rules) == FilterRuleMatchResult.DidNotMatch);
+            Check("case-sensitive title rule", FilterRuleMatcher.MatchTorrentRule(torrent, string.Empty, new FilterRule { Type = FilterRuleType.Title_MustMatch, Parameter = "movie.*", CaseSensitive = true }) == FilterRuleMatchResult.DidNotMatch);
+            Check("files rule read through the metadata document", FilterRuleMatcher.MatchMetadataRule(torrent, string.Empty, Rule(FilterRuleType.Files_MustNotInclude, "sample")) == FilterRuleMatchResult.DidNotMatch
+                && FilterRuleMatcher.MatchMetadataRule(torrent, string.Empty, Rule(FilterRuleType.Extensions_MustNotInclude, "avi")) == FilterRuleMatchResult.Matched);
+            Check("unreadable torrent is untested", FilterRuleMatcher.MatchTorrentRule(Put("bad.torrent", "x"), string.Empty, rules[0]) == FilterRuleMatchResult.Untested);
+            string release = Put("release.json", "{\"name\": \"Show.S01E01.720p\", \"title\": \"Show\", \"group\": \"720p WEB\", \"files\": [{\"path\": \"show.mkv\", \"size\": 500}]}");
+            Check("rules on a release description", FilterRuleMatcher.MatchRuleAgainstFile(release, Rule(FilterRuleType.Keywords_MustNotMatch, "720p.*"), false) == FilterRuleMatchResult.DidNotMatch
+                && FilterRuleMatcher.MatchRuleAgainstFile(release, Rule(FilterRuleType.TotalSize_Minimum, 100L), false) == FilterRuleMatchResult.Matched);
+            Check("display title is what follows the year", FilterRuleMatcher.FormatDisplayTitle("Movie.2010.1080p-GRP") == "-1080p GRP-");
 
             // Title quality: bigger files score higher
             Check("title quality rises with size", Score("movie", 10240, false) == 10 && Score("movie", 900, false) == 3 && Score("movie", 100, false) == 0);

@@ -32,6 +32,11 @@ namespace VelteVik
 			Utils.iev(text);
 		}
 
+		public static void LogUI(string text)
+		{
+			Utils.iev(text);
+		}
+
 		public static void MCE(string text)
 		{
 			Utils.iev(text);
