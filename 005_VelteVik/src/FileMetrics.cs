@@ -8,6 +8,12 @@ public static class FileMetrics
 		return File.GetLastWriteTime(path);
 	}
 
+	/// <summary>A file's size in bytes.</summary>
+	public static long Measure(string path)
+	{
+		return new FileInfo(path).Length;
+	}
+
 	public static DateTime GetAccessDate(string path)
 	{
 		return File.GetLastAccessTime(path);

@@ -27,7 +27,7 @@ internal sealed class NfoWriter
                 if (!string.IsNullOrEmpty(cache.VideoFile))
                 {
                     FastFileInfo fastFileInfo = new FastFileInfo(cache.VideoFile);
-                    nfoPath = fastFileInfo.GetDirectoryPath() + "\\" + fastFileInfo.GetFileName() + ".nfo";
+                    nfoPath = fastFileInfo.GetDirectoryPath() + Path.DirectorySeparatorChar + fastFileInfo.GetFileName() + ".nfo";
                 }
                 if (string.IsNullOrEmpty(nfoPath))
                 {
@@ -168,7 +168,7 @@ internal sealed class NfoWriter
                             try
                             {
                                 FastFileInfo episodeFileInfo = new FastFileInfo(mediaEpisode.hji);
-                                string episodeNfoPath = episodeFileInfo.GetDirectoryPath() + "\\" + episodeFileInfo.GetFileName() + ".nfo";
+                                string episodeNfoPath = episodeFileInfo.GetDirectoryPath() + Path.DirectorySeparatorChar + episodeFileInfo.GetFileName() + ".nfo";
                                 if (!FileHelper.FileExists(episodeNfoPath))
                                 {
                                     episodeContent = episodeContent + "<title>" + cache.Title + "</title>";

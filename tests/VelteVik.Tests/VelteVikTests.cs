@@ -46,6 +46,11 @@ static class VelteVikTests
         return path;
     }
 
+    static void WriteNfo(MCMCache cache)
+    {
+        typeof(General).Assembly.GetType("NfoWriter").GetMethod("WriteNfo").Invoke(null, new object[] { cache });
+    }
+
     static FilterRule Rule(FilterRuleType type, object value)
     {
         return new FilterRule { Type = type, Parameter = value };
@@ -54,7 +59,9 @@ static class VelteVikTests
     static int Main()
     {
         Directory.CreateDirectory(Dir);
-        Utils.SettingsFile = Put("settings.ini", MCM_Strings.BaseLanguage + "=German\n");
+        // the movie naming template (its setting's name and its field marks are hidden strings): "Title (Year)"
+        string field = StringTable.Get(-2123930342), end = StringTable.Get(-2123976093);
+        Utils.SettingsFile = Put("settings.ini", MCM_Strings.BaseLanguage + "=German\n" + StringTable.Get(-2124307941) + "=" + field + StringTable.Get(-2124307163) + end + " (" + field + StringTable.Get(-2123929888) + end + ")\n");
         try
         {
             // Files: the folder's files come in reading order, hidden ones left out
@@ -103,6 +110,40 @@ static class VelteVikTests
             Check("rules on a release description", FilterRuleMatcher.MatchRuleAgainstFile(release, Rule(FilterRuleType.Keywords_MustNotMatch, "720p.*"), false) == FilterRuleMatchResult.DidNotMatch
                 && FilterRuleMatcher.MatchRuleAgainstFile(release, Rule(FilterRuleType.TotalSize_Minimum, 100L), false) == FilterRuleMatchResult.Matched);
             Check("display title is what follows the year", FilterRuleMatcher.FormatDisplayTitle("Movie.2010.1080p-GRP") == "-1080p GRP-");
+
+            // .nfo files: a movie folder's video gets one from its metadata; a series gets one a new episode
+            string movie = Path.Combine(Dir, "Alien (1979)");
+            Put("Alien (1979)/Alien.mkv", "video");
+            Put("Alien (1979)/folder.mcm", "<metadata><title>Alien</title><year>1979</year><type>Movie</type><description>In space.</description><tmdb_id>348</tmdb_id><rating_code>R</rating_code><user_rating>8.5</user_rating><genres>Horror</genres><Director>Scott, Ridley</Director></metadata>");
+            WriteNfo(new MCMCache(movie));
+            string nfo = File.ReadAllText(Path.Combine(movie, "Alien.mkv.nfo"));
+            Check("WriteNfo writes a movie's .nfo", nfo.Contains("<title>Alien</title>") && nfo.Contains("<year>1979</year>") && nfo.Contains("<plot>In space.</plot>") && nfo.Contains("<id>348")
+                && nfo.Contains("<mpaa>R</mpaa>") && nfo.Contains("<genre>Horror</genre>") && nfo.Contains("<director>Ridley;Scott,</director>") && nfo.Contains("<scrapperRating>7</scrapperRating>"));
+            string show = Path.Combine(Dir, "Show");
+            Put("Show/folder.mcm", "<metadata><title>Show</title><type>TV</type><network>BBC</network><rating_code>TV14</rating_code></metadata>");
+            Put("Show/Season 1/Show S01E02.mkv", "video");
+            Put("Show/Season 1/Show S01E02.mkv.mcm", "<metadata><title>Pilot</title><description>First.</description><genres>Drama</genres></metadata>");
+            Put("Show/Season 1/Show S01E03.mkv", "video");
+            Put("Show/Season 1/Show S01E03.mkv.nfo", "kept");
+            WriteNfo(new MCMCache(show));
+            string episode = File.ReadAllText(Path.Combine(show, "Season 1", "Show S01E02.mkv.nfo"));
+            Check("WriteNfo writes each new episode's .nfo", episode.Contains("<episodetitle>Pilot</episodetitle>") && episode.Contains("<season>1</season>") && episode.Contains("<episode>02</episode>")
+                && episode.Contains("<studio>BBC</studio>") && episode.Contains("<mpaa>PG-13</mpaa>") && File.ReadAllText(Path.Combine(show, "Season 1", "Show S01E03.mkv.nfo")) == "kept");
+            WriteNfo(new MCMCache(Path.Combine(Dir, "nowhere")));
+            Check("WriteNfo of a missing folder writes nothing", !Directory.Exists(Path.Combine(Dir, "nowhere")));
+
+            Check("BuildMediaName fills the naming template from the title's record", PluginSerializer.BuildMediaName(movie, false, 0) == "Alien (1979)");
+
+            // Media details as the information service answers them, kept in the video's metadata document
+            string video = Put("media/Movie.1080x.mkv", "video");
+            AppCache.Instance().Add("r5ewr8erwtwer", video, "MCMAPIRESPONSE=OK :piwukxm1080:piwubg :piwemqyogx1920:piweqmkjgx :qtrefd__IdDuration5400:qtrefd__IdDurationUUUUUUU", DateTime.Now.AddMinutes(5));
+            var details2 = new MediaMetadata(video);
+            Check("media details read from the service's answer", details2.HasMetadata() && details2.GetHeight() == 1080 && details2.GetWidth() == 1920 && details2.GetRuntime().TotalMinutes == 90);
+            details2.SaveMetadata(video, false);
+            var saved = MetadataDocument.Open(video);
+            Check("media details saved with their resolution class", saved.GetValue("Video/Duration") == "90" && saved.GetValue("Video/Resolution") == "WWWWWWWWHD3140WWWWWWWW");
+            Check("no service answer, no details", !new MediaMetadata(Put("media/other.mkv", "video")).HasMetadata());
+            Check("quality score", MediaMetadata.ComputeScore("h264", "Q1080", "8000", "REMUX", "5", "1536000") == 80 && MediaMetadata.ComputeScore("h264", "", "", "", "", "") == 0);
 
             // Title quality: bigger files score higher
             Check("title quality rises with size", Score("movie", 10240, false) == 10 && Score("movie", 900, false) == 3 && Score("movie", 100, false) == 0);

@@ -42,6 +42,8 @@ namespace VelteVik.Common
 				_items[group + "\n" + key] = new KeyValuePair<object, DateTime>(value, expires);
 		}
 
+		public void Add(string group, string key, object value, DateTime expires) { Set(group, key, value, expires); }
+
 		public static CacheStore cnb() { return GetInstance(); }
 
 		public object cnc(string group, string key) { return Get(group, key); }

@@ -39,6 +39,12 @@ namespace VelteVik.Common
 			return new DirectoryInfo(_path).Attributes;
 		}
 
+		/// <summary>The library record of this folder.</summary>
+		public MCMCache ReadCache()
+		{
+			return new MCMCache(_path);
+		}
+
 		public string bmq() { return GetName(); }
 
 		public string bmr() { return GetFullPath(); }
