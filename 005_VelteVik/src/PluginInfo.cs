@@ -1,6 +1,6 @@
 using System.Drawing;
 
-public sealed class PluginInfo
+public sealed partial class PluginInfo
 {
 	public Image Thumbnail;
 

@@ -61,7 +61,8 @@ static class VelteVikTests
         Directory.CreateDirectory(Dir);
         // the movie naming template (its setting's name and its field marks are hidden strings): "Title (Year)"
         string field = StringTable.Get(-2123930342), end = StringTable.Get(-2123976093);
-        Utils.SettingsFile = Put("settings.ini", MCM_Strings.BaseLanguage + "=German\n" + StringTable.Get(-2124307941) + "=" + field + StringTable.Get(-2124307163) + end + " (" + field + StringTable.Get(-2123929888) + end + ")\n");
+        Utils.SettingsFile = Put("settings.ini", MCM_Strings.BaseLanguage + "=German\n" + StringTable.Get(-2124307941) + "=" + field + StringTable.Get(-2124307163) + end + " (" + field + StringTable.Get(-2123929888) + end + ")\n"
+            + StringTable.Get(-2124266869) + "=" + Path.Combine(Dir, "library") + "\n"); // the library folder
         try
         {
             // Files: the folder's files come in reading order, hidden ones left out
@@ -133,6 +134,18 @@ static class VelteVikTests
             Check("WriteNfo of a missing folder writes nothing", !Directory.Exists(Path.Combine(Dir, "nowhere")));
 
             Check("BuildMediaName fills the naming template from the title's record", PluginSerializer.BuildMediaName(movie, false, 0) == "Alien (1979)");
+
+            // Resolving files: an episode of a series in the library; an episode tagged by its own record; an unknown show
+            Put("library/The Show/folder.mcm", "<metadata><title>The Show</title><type>TV</type><tvdb_id>123</tvdb_id></metadata>");
+            var resolver = new MediaFileResolver(Put("downloads/The.Show.S01E02.720p.mkv", "video"));
+            Check("an episode of a library series resolves", resolver.ResultState == ResolveState.Episode && resolver.IsSeriesResolved() && resolver.Show.SeriesId == "123"
+                && resolver.Show.SeriesName == "The Show" && resolver.Show.Season == "01" && resolver.Show.Episode == "02");
+            Put("recordings/Recording.mkv.mcm", "<metadata><type>TV</type><tvdb_id>555</tvdb_id><season>2</season><episode>5</episode></metadata>");
+            resolver = new MediaFileResolver(Put("recordings/Recording.mkv", "video"));
+            Check("a tagged episode resolves by its record", resolver.ResultState == ResolveState.Episode && resolver.Show.SeriesId == "555" && resolver.Show.Season == "2" && resolver.Show.Episode == "5");
+            resolver = new MediaFileResolver(Put("downloads/Unknown.Show.S03E04.mkv", "video"));
+            Check("an unknown show does not resolve", !resolver.HasAnyMatch() && resolver.ResultState == ResolveState.None);
+            Check("a record file is not resolved", new MediaFileResolver(Path.Combine(Dir, "library", "The Show", "folder.mcm")).FilePath == string.Empty);
 
             // Media details as the information service answers them, kept in the video's metadata document
             string video = Put("media/Movie.1080x.mkv", "video");

@@ -5,7 +5,7 @@ namespace VelteVik
 {
 	/// <summary>
 	/// The library's record of one title: a video file or a folder, and the metadata document
-	/// (MetadataDocument) kept beside it: title, year, ids, people, rating and type (Movie, Adult or TV).
+	/// (MetadataDocument) kept beside it: title, year, ids, people, rating, type (Movie, Adult or TV) and, for a series, its id and TV service.
 	/// </summary>
 	public sealed class MCMCache
 	{
@@ -44,6 +44,9 @@ namespace VelteVik
 		public string Genre = string.Empty;
 		public double RatingValue;
 		public MediaType Type2 = new MediaType(string.Empty);
+		public string TheTVDB_ID = string.Empty;
+		public string ShowSeriesIDToUse = string.Empty;
+		public ShowInfo.FetcherKind ShowFetcherToUse;
 
 		public MCMCache(string fileOrFolder)
 		{
@@ -128,6 +131,9 @@ namespace VelteVik
 			ContentRating = xml.GetValue("rating_code");
 			Genre = xml.GetValue("genres");
 			RatingValue = Utils.ToDouble(xml.GetValue("user_rating"));
+			TheTVDB_ID = xml.GetValue("tvdb_id");
+			ShowSeriesIDToUse = xml.GetValue("series_id").Length > 0 ? xml.GetValue("series_id") : TheTVDB_ID;
+			ShowFetcherToUse = xml.GetValue("fetcher").Length > 0 ? (ShowInfo.FetcherKind)System.Enum.Parse(typeof(ShowInfo.FetcherKind), xml.GetValue("fetcher")) : ShowInfo.FetcherKind.Automatic;
 			RefreshType(false);
 		}
 

@@ -10,6 +10,12 @@ namespace VelteVik
 		[XmlRoot("MCM_MovieInfo")]
 		public sealed class MovieInfo_FromPlugin
 		{
+			public string Title = string.Empty;
+			public string Original_Title = string.Empty;
+			public string Local_Title = string.Empty;
+			public string Year = string.Empty;
+			public string IMDB_ID = string.Empty;
+			public string TMDB_ID = string.Empty;
 		}
 
 		/// <summary>True in a debug build: error reports then carry their full details.</summary>
