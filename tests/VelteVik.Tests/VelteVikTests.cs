@@ -147,6 +147,10 @@ static class VelteVikTests
             Check("an unknown show does not resolve", !resolver.HasAnyMatch() && resolver.ResultState == ResolveState.None);
             Check("a record file is not resolved", new MediaFileResolver(Path.Combine(Dir, "library", "The Show", "folder.mcm")).FilePath == string.Empty);
 
+            // Start: no answer from the makers' site is no update; the notice last shown is kept in the settings file
+            StartupHelper.WriteLog("2.0");
+            Check("start notices", !StartupHelper.IsUpdateAvailable() && File.ReadAllText(Utils.SettingsFile).Contains(StringTable.emz(-2124273008) + "=2.0"));
+
             // Media details as the information service answers them, kept in the video's metadata document
             string video = Put("media/Movie.1080x.mkv", "video");
             AppCache.Instance().Add("r5ewr8erwtwer", video, "MCMAPIRESPONSE=OK :piwukxm1080:piwubg :piwemqyogx1920:piweqmkjgx :qtrefd__IdDuration5400:qtrefd__IdDurationUUUUUUU", DateTime.Now.AddMinutes(5));

@@ -28,6 +28,18 @@ namespace VelteVik
 #endif
 		}
 
+		/// <summary>Registered: a licence that has not ended.</summary>
+		public static bool ilr()
+		{
+			return LicenseInfo.cbb.cbm > System.DateTime.Now;
+		}
+
+		/// <summary>The free, unregistered edition.</summary>
+		public static bool imb()
+		{
+			return !ilr();
+		}
+
 		public static void iks(string text)
 		{
 			Utils.iev(text);

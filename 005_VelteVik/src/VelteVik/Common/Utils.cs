@@ -137,6 +137,36 @@ namespace VelteVik.Common
 			}
 		}
 
+		/// <summary>Sets a setting and saves the settings file.</summary>
+		public static void ifq(string name, string value)
+		{
+			ifa(name);
+			lock (_random)
+			{
+				_settings[name] = value;
+				var lines = new List<string>();
+				foreach (KeyValuePair<string, string> setting in _settings)
+					lines.Add(setting.Key + "=" + setting.Value);
+				Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
+				File.WriteAllLines(SettingsFile, lines.ToArray());
+			}
+		}
+
+		/// <summary>A setting that is on unless it is set off.</summary>
+		public static bool iez(string name)
+		{
+			return VidInfo.Utils.CBool(ifa(name), ifa(name).Length == 0);
+		}
+
+		/// <summary>A version ("1.2.30") as one number, to compare versions.</summary>
+		public static long ifk(string version)
+		{
+			long number = 0;
+			foreach (string part in ifr(version ?? string.Empty, "."))
+				number = number * 1000 + VidInfo.Utils.CInt(ExtractDigits(part));
+			return number;
+		}
+
 		public static bool ier(string name)
 		{
 			return VidInfo.Utils.CBool(ifa(name));
