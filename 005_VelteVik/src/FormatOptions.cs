@@ -1,4 +1,4 @@
-public sealed class FormatOptions
+public sealed partial class FormatOptions
 {
 	private int? _IndentLength;
 

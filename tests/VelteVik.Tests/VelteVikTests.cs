@@ -162,6 +162,10 @@ static class VelteVikTests
             Check("no service answer, no details", !new MediaMetadata(Put("media/other.mkv", "video")).HasMetadata());
             Check("quality score", MediaMetadata.ComputeScore("h264", "Q1080", "8000", "REMUX", "5", "1536000") == 80 && MediaMetadata.ComputeScore("h264", "", "", "", "", "") == 0);
 
+            // Text layout: brackets open an indented block, their content starts on a new line, closing ones end it
+            Check("TextFormatter lays out nested JSON", TextFormatter.Beautify("{\"a\":1,\"b\":[2,3],\"c\":{\"d\":\"x y\"}}").Replace("\r", "")
+                == "{\n    \"a\" : 1 , \"b\" : [\n        2 , 3\n    ] , \"c\" : {\n        \"d\" : \"x y\"\n    }\n}");
+
             // Title quality: bigger files score higher
             Check("title quality rises with size", Score("movie", 10240, false) == 10 && Score("movie", 900, false) == 3 && Score("movie", 100, false) == 0);
 
