@@ -103,15 +103,10 @@ namespace VelteVik.Common
 			ffy(action, name);
 		}
 
-		/// <summary>Runs an action on a thread of that name and waits at most so many milliseconds; onTimeout runs if it did not end.</summary>
-		public static void RunWithTimeout(Action action, double milliseconds, string name, Action onTimeout)
+		/// <summary>Runs an action on its own thread and waits at most so many milliseconds (the name and details are for the caller's log).</summary>
+		public static void RunWithTimeout(Action action, double milliseconds, string name, string details)
 		{
-			System.Threading.Thread thread = new System.Threading.Thread(() => { try { action(); } catch { } });
-			thread.IsBackground = true;
-			thread.Name = name;
-			thread.Start();
-			if (!thread.Join(TimeSpan.FromMilliseconds(milliseconds)) && onTimeout != null)
-				onTimeout();
+			VidInfo.Utils.StartMethodMultithreadedAndWait(action, milliseconds);
 		}
 
 		/// <summary>The registration key the user entered; "" while the program is not registered.</summary>
