@@ -17,6 +17,8 @@ namespace VelteVik.Common
 
 		private static Dictionary<string, string> _settings;
 
+		private static readonly object _settingsLock = new object();
+
 		/// <summary>The settings file: one "name=value" line a setting.</summary>
 		public static string SettingsFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "VelteVik", "settings.ini");
 
@@ -122,7 +124,7 @@ namespace VelteVik.Common
 		/// <summary>A setting's text, or "" where it is not set.</summary>
 		public static string ifa(string name)
 		{
-			lock (_random)
+			lock (_settingsLock)
 			{
 				if (_settings == null)
 				{
@@ -141,7 +143,7 @@ namespace VelteVik.Common
 		public static void ifq(string name, string value)
 		{
 			ifa(name);
-			lock (_random)
+			lock (_settingsLock)
 			{
 				_settings[name] = value;
 				var lines = new List<string>();
