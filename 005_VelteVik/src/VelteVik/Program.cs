@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 
 namespace VelteVik
 {
@@ -6,6 +7,12 @@ namespace VelteVik
 	{
 		/// <summary>This is the home edition, not the commercial one.</summary>
 		internal const bool IsCommercialVersion = false;
+
+		[STAThread]
+		private static void Main()
+		{
+			Application.Run(new Forms.frmMain());
+		}
 
 		/// <summary>True on a 64-bit system, where 32-bit programs and their registry keys stand apart.</summary>
 		internal static bool hju
