@@ -9,7 +9,7 @@ using VelteVik;
 using VelteVik.Common;
 using VelteVik.Downloading;
 
-static class VelteVikTests
+static partial class VelteVikTests
 {
     static int passed, failed;
     static readonly string Dir = Path.Combine(Path.GetTempPath(), "veltevik-tests-" + Process.GetCurrentProcess().Id);
@@ -56,6 +56,7 @@ static class VelteVikTests
         return new FilterRule { Type = type, Parameter = value };
     }
 
+    [STAThread]
     static int Main()
     {
         Directory.CreateDirectory(Dir);
@@ -183,6 +184,8 @@ static class VelteVikTests
 
             // Checksums: CRC-32 of the standard check string
             Check("Crc32Hasher", BitConverter.ToString(new Crc32Hasher().ComputeHash(Encoding.ASCII.GetBytes("123456789"))) == "CB-F4-39-26");
+
+            WindowTests();
         }
         catch (Exception ex)
         {

@@ -34,10 +34,10 @@ namespace VelteVik
 			return LicenseInfo.cbb.cbm > System.DateTime.Now;
 		}
 
-		/// <summary>The free, unregistered edition.</summary>
+		/// <summary>The registered edition: a licence was given (it may have ended since). The options of this edition stay fixed without it.</summary>
 		public static bool imb()
 		{
-			return !ilr();
+			return LicenseInfo.cbb.cbm != System.DateTime.MinValue;
 		}
 
 		public static void iks(string text)

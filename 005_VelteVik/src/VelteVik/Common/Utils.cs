@@ -174,6 +174,41 @@ namespace VelteVik.Common
 			return VidInfo.Utils.CBool(ifa(name));
 		}
 
+		/// <summary>A setting's text, or the default where it is not set.</summary>
+		public static string ffy(string name, string defaultValue)
+		{
+			return ifa(name).Length > 0 ? ifa(name) : defaultValue;
+		}
+
+		/// <summary>A setting's number, or the default where it is not set.</summary>
+		public static int ffy(string name, int defaultValue)
+		{
+			return ifa(name).Length > 0 ? ffy((object)ifa(name)) : defaultValue;
+		}
+
+		public static long ffy(string name, long defaultValue)
+		{
+			long value;
+			return long.TryParse(ifa(name), out value) ? value : defaultValue;
+		}
+
+		/// <summary>The folder of the program's own files (its settings) with a separator after it.</summary>
+		public static string iel()
+		{
+			return Path.GetDirectoryName(SettingsFile) + Path.DirectorySeparatorChar;
+		}
+
+		public static string ETrim(string text)
+		{
+			return (text ?? string.Empty).Trim();
+		}
+
+		public static int EIntTryParse(string text)
+		{
+			int value;
+			return int.TryParse(text, out value) ? value : 0;
+		}
+
 		public static string MCM_String(string name)
 		{
 			return ifa(name);

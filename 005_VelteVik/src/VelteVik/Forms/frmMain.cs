@@ -420,8 +420,8 @@ namespace VelteVik.Forms
 		// Tools, the last entry: the options
 		private void gde(object sender, EventArgs e)
 		{
-//			using (var options = new OptionsForm())
-//				options.ShowDialog(this);
+			using (var options = new OptionsForm())
+				options.ShowDialog(this);
 			ListTitles();
 		}
 
