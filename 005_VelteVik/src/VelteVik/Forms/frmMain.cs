@@ -385,7 +385,7 @@ namespace VelteVik.Forms
 			ListTitles();
 		}
 
-		// File, Ctrl+O: choose the media folder and list its titles
+		// First menu, Ctrl+O: choose the media folder and list its titles
 		private void gea(object sender, EventArgs e)
 		{
 			using (var dialog = new FolderBrowserDialog { SelectedPath = Utils.ifa(StringTable.Get(-2124266869)) })
@@ -396,7 +396,7 @@ namespace VelteVik.Forms
 				}
 		}
 
-		// View, F5: list the titles again
+		// Third menu, F5: list the titles again
 		private void gcj(object sender, EventArgs e)
 		{
 			ListTitles();
@@ -410,14 +410,14 @@ namespace VelteVik.Forms
 				title.Genre, title.Director, title.Network, title.ContentRating, title.Description, title.FileOrFolder });
 		}
 
-		// File, Ctrl+S: write the chosen title's .nfo
+		// First menu, Ctrl+S: write the chosen title's .nfo
 		private void gce(object sender, EventArgs e)
 		{
 			if (fte.SelectedObject is MCMCache title)
 				NfoWriter.WriteNfo(title);
 		}
 
-		// Tools, the last entry: the options
+		// Fourth menu, its last entry: the options
 		private void gde(object sender, EventArgs e)
 		{
 			using (var options = new OptionsForm())
