@@ -37,7 +37,7 @@ public sealed partial class OptionsForm : BaseForm
         comboBox.Items.Add(new ComboItem(864000));
         comboBox.Items.Add(new ComboItem(1296000));
         comboBox.SelectedIndex = 0;
-        selectedSeconds = Utils.EIntTryParse(Utils.ETrim(storedValue));
+        selectedSeconds = Utils.EIntTryParse(Utils.ETrim(Utils.ifa(storedValue)));
         if (selectedSeconds == 0) selectedSeconds = defaultValue;
         for (int index = 0; index < comboBox.Items.Count; index++)
             if (((ComboItem)comboBox.Items[index]).Val == selectedSeconds)

@@ -165,7 +165,7 @@ public sealed partial class OptionsForm : BaseForm
         checkBox156.Checked = Utils.ier(StringTable.emz(-2124155204));
         checkBox160.Checked = Utils.ier(StringTable.emz(-2124155112));
         checkBox159.Checked = Utils.ier(StringTable.emz(-2124155080));
-        del.Checked = Utils.ier(StringTable.emz(-2124155142));
+        checkBox158.Checked = Utils.ier(StringTable.emz(-2124155142));
         checkBox157.Checked = Utils.ier(StringTable.emz(-2124155239));
         checkBox186.Checked = Utils.ier(StringTable.emz(-2124155175));
 
@@ -431,11 +431,11 @@ public sealed partial class OptionsForm : BaseForm
         checkBox27.Checked = Utils.iez(StringTable.emz(-2124310499));
         checkBox59.Checked = Utils.iez(StringTable.emz(-2124381885));
         textBox14.Text = Utils.ifl((object)Utils.ifa(StringTable.emz(-2124381958))).ToString(StringTable.emz(-2124310469));
-        div.Checked = Utils.ier(StringTable.emz(-2124310473));
+        checkBox184.Checked = Utils.ier(StringTable.emz(-2124310473));
         checkBox183.Checked = Utils.ier(StringTable.emz(-2124309550));
         checkBox197.Checked = Utils.ier(StringTable.emz(-2124378526));
 
-        css.Text = Utils.ifa(StringTable.emz(-2124169610));
+        textBox9.Text = Utils.ifa(StringTable.emz(-2124169610));
         textBox8.Text = Utils.ifa(StringTable.emz(-2124169704));
         textBox7.Text = Utils.ifa(StringTable.emz(-2124169706));
         textBox6.Text = Utils.ifa(StringTable.emz(-2124169672));
@@ -561,9 +561,9 @@ public sealed partial class OptionsForm : BaseForm
         textBox102.Text = Utils.ffy(StringTable.emz(-2124177868), 5000000000L).ToString(StringTable.emz(-2124267636));
         textBox98.Text = Utils.ffy(StringTable.emz(-2124181046), 100000000000L).ToString(StringTable.emz(-2124267636));
         textBox114.Text = Utils.ffy(StringTable.emz(-2124178225), StringTable.emz(-2124178935));
-        dns.Text = Utils.ffy(StringTable.emz(-2124178279), StringTable.emz(-2124177962));
+        textBox115.Text = Utils.ffy(StringTable.emz(-2124178279), StringTable.emz(-2124177962));
         textBox117.Text = Utils.ffy(StringTable.emz(-2124178157), 50000000L).ToString(StringTable.emz(-2124267636));
-        doc.Text = Utils.ffy(StringTable.emz(-2124178135), 1000000000L).ToString(StringTable.emz(-2124267636));
+        textBox119.Text = Utils.ffy(StringTable.emz(-2124178135), 1000000000L).ToString(StringTable.emz(-2124267636));
         textBox121.Text = Utils.ffy(StringTable.emz(-2124181433), StringTable.emz(-2124177635));
         textBox120.Text = Utils.ffy(StringTable.emz(-2124181486), StringTable.emz(-2124177700));
         textBox118.Text = Utils.ffy(StringTable.emz(-2124181367), 100000000L).ToString(StringTable.emz(-2124267636));

@@ -41,6 +41,11 @@ static partial class VelteVikTests
         timer.Stop();
     }
 
+    static int Seconds(ComboBox durations)
+    {
+        return (int)durations.SelectedItem.GetType().GetProperty("Val").GetValue(durations.SelectedItem);
+    }
+
     static void Restart()
     {
         typeof(Utils).GetField("_settings", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
@@ -72,18 +77,24 @@ static partial class VelteVikTests
         // Options: a change saved is kept after a restart; an option of the registered edition stays off unregistered
         string option = StringTable.emz(-2124307570), registered = StringTable.emz(-2124356326);
         Utils.ifq(registered, "True");
+        Utils.ifq(StringTable.emz(-2124381506), "300");
+        int stored = 0, standard = 0;
         WithDialog(main, "gde", options =>
         {
+            stored = Seconds(Field<ComboBox>(options, "comboBox6"));
+            standard = Seconds(Field<ComboBox>(options, "comboBox7"));
             Field<CheckBox>(options, "checkBox137").Checked = true;
+            Field<TextBox>(options, "textBox9").Text = "kept";
             Field<Button>(options, "button1").PerformClick();
         });
         Restart();
         bool shown = false;
         WithDialog(main, "gde", options =>
         {
-            shown = Field<CheckBox>(options, "checkBox137").Checked;
+            shown = Field<CheckBox>(options, "checkBox137").Checked && Field<TextBox>(options, "textBox9").Text == "kept";
             Field<Button>(options, "button2").PerformClick();
         });
+        Check("a duration shows its setting, else its default", stored == 300 && standard == 600);
         Check("an option saved is kept after a restart", Utils.ier(option) && shown);
         Check("unregistered, an option of the registered edition is saved off", Utils.ifa(registered) == "False");
         main.Dispose();
