@@ -183,13 +183,12 @@ namespace VelteVik.Common
 		/// <summary>A setting's number, or the default where it is not set.</summary>
 		public static int ffy(string name, int defaultValue)
 		{
-			return ifa(name).Length > 0 ? ffy((object)ifa(name)) : defaultValue;
+			return VidInfo.Utils.CInt(ifa(name), defaultValue);
 		}
 
 		public static long ffy(string name, long defaultValue)
 		{
-			long value;
-			return long.TryParse(ifa(name), out value) ? value : defaultValue;
+			return VidInfo.Utils.CLng(ifa(name), defaultValue);
 		}
 
 		/// <summary>The folder of the program's own files (its settings) with a separator after it.</summary>
@@ -205,8 +204,7 @@ namespace VelteVik.Common
 
 		public static int EIntTryParse(string text)
 		{
-			int value;
-			return int.TryParse(text, out value) ? value : 0;
+			return VidInfo.Utils.CInt(text);
 		}
 
 		public static string MCM_String(string name)
