@@ -629,6 +629,7 @@ namespace IMDB
                     {
                         movie_info.Runtime = movie_info.Runtime.Substring(1);
                     }
+                    if (!movie_info.Runtime.Contains("H")) movie_info.Runtime = "0H" + movie_info.Runtime; // PT45M has no hours
                     int iHoursInMinutes = Utils.CInt(Utils.ChopperBlank(movie_info.Runtime, null, @"H"));
                     int iMinutes = Utils.CInt(Utils.ChopperBlank(movie_info.Runtime, @"H", @"M"));
                     movie_info.Runtime = ((iHoursInMinutes * 60) + iMinutes).ToString(); ;

@@ -756,7 +756,7 @@ namespace TMDbA {
       /// </summary>
       private static string API3__Search(string sTitle) {
          string RunningTotal = MCM_Common.Utils.PageFetch("http://api.themoviedb.org/3/search/movie?api_key=" + API_Key + "&query=" + HttpUtility.UrlEncode(MCM_Common.Utils.FixTitleForSearching_KeepStopWords(sTitle)) + "&include_adult=true");
-         int extraPages = MCM_Common.Utils.CInt(MCM_Common.Utils.ChopperBlank(RunningTotal, "\"total_pages\": ", ",")) - 1;
+         int extraPages = MCM_Common.Utils.CInt(MCM_Common.Utils.ChopperBlank(RunningTotal, "\"total_pages\":", ",")) - 1;
          if(extraPages > 0) {
             for(int i = 0; i < extraPages; i++) {
                try {

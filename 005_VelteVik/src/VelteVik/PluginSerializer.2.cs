@@ -47,8 +47,8 @@ namespace VelteVik
             try
             {
                 //Handle legacy formating
-                formatedDetails = formatedDetails.Replace("Subtitle", "MCM_MovieInfo");
                 formatedDetails = formatedDetails.Replace("Sublight.Plugins.SubtitleProvider.Info.Subtitle", "MCM.MCM_MovieInfo");
+                formatedDetails = formatedDetails.Replace("Subtitle", "MCM_MovieInfo");
                 System.IO.MemoryStream stream = new System.IO.MemoryStream();
                 Byte[] buffer = Common.Utils.StrToByteArray(formatedDetails); //Convert string => byte array
                 stream.Write(buffer, 0, buffer.Length);
