@@ -36,7 +36,7 @@ namespace MCM_Common
 
 	/// <summary>A title's details as a plug-in fetches them; the program reads them as PluginSerializer.MovieInfo_FromPlugin.</summary>
 	[System.Xml.Serialization.XmlRoot("MCM_MovieInfo")]
-	public sealed class MovieInfo
+	public class MovieInfo
 	{
 		public string Title = string.Empty;
 		public string Original_Title = string.Empty;

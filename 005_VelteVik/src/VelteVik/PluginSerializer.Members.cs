@@ -8,14 +8,8 @@ namespace VelteVik
 	{
 		/// <summary>A plug-in's movie details as the plug-in writes them (older plug-ins wrote a Subtitle root).</summary>
 		[XmlRoot("MCM_MovieInfo")]
-		public sealed class MovieInfo_FromPlugin
+		public sealed class MovieInfo_FromPlugin : MCM_Common.MovieInfo
 		{
-			public string Title = string.Empty;
-			public string Original_Title = string.Empty;
-			public string Local_Title = string.Empty;
-			public string Year = string.Empty;
-			public string IMDB_ID = string.Empty;
-			public string TMDB_ID = string.Empty;
 		}
 
 		/// <summary>True in a debug build: error reports then carry their full details.</summary>
