@@ -7,6 +7,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -118,7 +119,7 @@ namespace WebStandIn
 		}
 
 		// cduniverse.com: an age check that sets a cookie, then the search and the product pages
-		private static string CdUniverse(string path, System.Collections.Specialized.NameValueCollection query, string cookie, out string setCookie)
+		private static string CdUniverse(string path, NameValueCollection query, string cookie, out string setCookie)
 		{
 			setCookie = null;
 			string gate = "<html><body><form action=\"/warning.asp\">You must be 18 to enter. <input type=\"submit\" name=\"Decision\" value=\"I Agree - ENTER\"></form></body></html>";
@@ -149,7 +150,7 @@ namespace WebStandIn
 		}
 
 		// imdb.com: the title search (lister), the find page, and a title's main, reference, plot and parental pages
-		private static string Imdb(string path, System.Collections.Specialized.NameValueCollection query)
+		private static string Imdb(string path, NameValueCollection query)
 		{
 			if (path == "/search/title")
 				return "<html><body><div class=\"lister-list\">\n" + string.Concat(Search(query["title"], false).Where(t => t["Imdb"] != null).Select(t =>
@@ -218,7 +219,7 @@ namespace WebStandIn
 		}
 
 		// themoviedb.org v3: search (in pages), configuration, a movie and its casts, images, releases, trailers, keywords, similar movies, translations; collections
-		private static string Tmdb(string path, System.Collections.Specialized.NameValueCollection query)
+		private static string Tmdb(string path, NameValueCollection query)
 		{
 			if (path == "/3/configuration")
 				return Json(new { images = new { base_url = "http://image.tmdb.org/t/p/", secure_base_url = "https://image.tmdb.org/t/p/" } });
