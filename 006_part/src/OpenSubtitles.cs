@@ -351,11 +351,11 @@ public class OpenSubtitles : Sublight.Plugins.SubtitleProvider.BaseSubtitleProvi
         double fps;
         if (Double.TryParse(GetValue(subtitle, "MovieFPS"), NumberStyles.Float, CultureInfoEN, out fps)) {
             if (fps == 25.0) {
-                info.FPS = FPS.NTSC_Print;
+                info.FPS = FPS.PAL_Video;
             } else if (fps == 23.976) {
                 info.FPS = FPS.NTSC_Film;
             } else if (fps == 29.97) {
-                info.FPS = FPS.PAL_Video;
+                info.FPS = FPS.NTSC_Print;
             } else {
                 info.FPS = FPS.Other;
             }
