@@ -412,7 +412,6 @@ public class OpenSubtitles : Sublight.Plugins.SubtitleProvider.BaseSubtitleProvi
 
                 WebClient wc = _mWebClient;
                 wc.Headers.Add("Accept-Encoding", "identity");
-                wc.Headers.Add("Connection", "close");
                 wc.Headers.Add("User-Agent", UserAgent);
             }
 

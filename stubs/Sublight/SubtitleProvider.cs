@@ -16,7 +16,6 @@ namespace Sublight.Plugins.SubtitleProvider
 	public interface ISubtitleProviderInfo
 	{
 		string ShortName { get; }
-		Version Version { get; }
 	}
 
 	public abstract class BaseSubtitleProvider

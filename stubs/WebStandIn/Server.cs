@@ -1,9 +1,9 @@
 /*
- * Stand-in for the web sites that the metadata plug-ins read: cduniverse.com's pages, imdb.com's
- * pages, and themoviedb.org's v3 API with its image host. It is not those sites: it is an HTTP
- * proxy on this machine (the host program's configuration points its web calls at it, see
- * README) and answers from the titles in catalogue.json, each site in the shape of the pages its
- * plug-in reads. Start: WebStandIn.exe [port], 8780 where none is given.
+ * Stand-in for the web sites that the plug-ins read: cduniverse.com's pages, imdb.com's pages,
+ * themoviedb.org's v3 API with its image host, and opensubtitles.org's XML search and downloads.
+ * It is not those sites: it is an HTTP proxy on this machine (the host program's configuration
+ * points its web calls at it, see README) and answers from the titles in catalogue.json, each site
+ * in the shape of the pages its plug-in reads. Start: WebStandIn.exe [port], 8780 where none is given.
  */
 using System;
 using System.Collections.Generic;
@@ -77,6 +77,8 @@ namespace WebStandIn
 					body = Tmdb(url.AbsolutePath, query);
 				else if (url.Host == "image.tmdb.org")
 					body = Picture(url.AbsolutePath);
+				else if (url.Host == "www.opensubtitles.org")
+					body = OpenSubtitles(url.AbsolutePath);
 				byte[] bytes = Encoding.UTF8.GetBytes(body ?? "Not Found");
 				string head = "HTTP/1.1 " + (body == null ? "404 Not Found" : "200 OK") + "\r\nContent-Type: text/html; charset=utf-8\r\nContent-Length: " + bytes.Length
 					+ "\r\nConnection: close\r\n" + (setCookie == null ? string.Empty : "Set-Cookie: " + setCookie + "\r\n") + "\r\n";
@@ -299,6 +301,50 @@ namespace WebStandIn
 			string file = path.Substring(path.LastIndexOf('/'));
 			bool known = _titles.Any(t => t["Posters"].Concat(t["Backdrops"]).Any(p => (string)p[0] == file) || t["Cast"].Any(c => (string)c[2] == file));
 			return known ? "picture " + file : null;
+		}
+
+		// www.opensubtitles.org: the XML search by name or IMDb number, a title's subtitles (a series': its
+		// episodes, each a search by its IMDb number) and a subtitle's file (the title's summary as its one line)
+		private static string OpenSubtitles(string path)
+		{
+			List<JToken> titles = _titles.Concat(_titles.SelectMany(t => t["Episodes"] ?? new JArray())).ToList();
+			var subtitles = titles.SelectMany(t => (t["Subtitles"] ?? new JArray()).Select(row => new { Title = t, Row = row })).ToList();
+			if (path.StartsWith("/en/download/sub/"))
+			{
+				var found = subtitles.FirstOrDefault(s => path == "/en/download/sub/" + s.Row[0]);
+				return found == null ? null : "1\r\n00:00:01,000 --> 00:00:05,000\r\n" + S(found.Title, "Summary") + "\r\n";
+			}
+			Match match = Regex.Match(path, "^/en/search2?/sublanguageid-all/(moviename|imdbid|idmovie)-([^/]*)(/xml)?$");
+			if (!match.Success)
+				return null;
+			string key = Uri.UnescapeDataString(match.Groups[2].Value);
+			JToken title = titles.FirstOrDefault(t => S(t, "Imdb") == "tt" + key);
+			IEnumerable<string> nodes;
+			if (match.Groups[1].Value == "moviename")
+				nodes = Search(Regex.Replace(key, "\\bs[0-9]+e[0-9]+\\b", string.Empty, RegexOptions.IgnoreCase), false).Where(t => t["Subtitles"] != null || t["Episodes"] != null).Select(t => SubtitleNode(t, null));
+			else if (title == null)
+				return null;
+			else if (match.Groups[1].Value == "imdbid")
+				nodes = new[] { SubtitleNode(title, null) };
+			else if (title["Episodes"] != null)
+				nodes = title["Episodes"].Select(e => SubtitleNode(e, null, "/en/search2/sublanguageid-all/imdbid-" + S(e, "Imdb").Substring(2)));
+			else
+				nodes = subtitles.Where(s => s.Title == title).Select(s => SubtitleNode(title, s.Row));
+			return "<opensubtitles><search><results>\n" + string.Concat(nodes) + "</results></search></opensubtitles>";
+		}
+
+		// a title (no row) or one of its subtitles (row: id, language, release, date, CDs, user, fps), as the site lists it;
+		// the link leads to the title's subtitles
+		private static string SubtitleNode(JToken title, JToken row, string link = null)
+		{
+			string id = S(title, "Imdb").Substring(2);
+			string node = "<subtitle><IDSubtitle" + (row == null ? ">" + id : " LinkDownload=\"/en/download/sub/" + row[0] + "\">" + row[0]) + "</IDSubtitle>"
+				+ "<MovieID Link=\"" + (link ?? "/en/search/sublanguageid-all/idmovie-" + id + "/xml") + "\">" + id + "</MovieID><MovieName>" + Html(S(title, "Title")) + "</MovieName>"
+				+ "<MovieYear>" + Year(title) + "</MovieYear><MovieImdbID>" + id + "</MovieImdbID>";
+			if (row != null)
+				node += "<LanguageName>" + row[1] + "</LanguageName><MovieReleaseName>" + row[2] + "</MovieReleaseName><SubDate>" + row[3] + "</SubDate>"
+					+ "<SubSumCD>" + row[4] + "</SubSumCD><UserNickName>" + row[5] + "</UserNickName><MovieFPS>" + row[6] + "</MovieFPS>";
+			return node + "</subtitle>\n";
 		}
 	}
 }
