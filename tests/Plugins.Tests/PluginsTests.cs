@@ -1,4 +1,4 @@
-// Tests of the metadata plug-ins through their own code, against the sites' stand-in; prints "N passed, N failed".
+// Tests of the metadata and subtitle plug-ins through their own code, against the sites' stand-in; prints "N passed, N failed".
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -6,6 +6,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Xml.Serialization;
+using Sublight.Plugins.SubtitleProvider;
+using Sublight.Plugins.SubtitleProvider.Types;
 using VelteVik;
 
 static class PluginsTests
@@ -40,6 +42,7 @@ static class PluginsTests
             CdUniverse();
             Imdb();
             Tmdb();
+            Subtitles();
             Offline();
         }
         catch (Exception ex)
@@ -113,6 +116,33 @@ static class PluginsTests
         VelteVik.Common.Utils.ifq("TMDb_LanguageAbbreviation", "en");
     }
 
+    static string Found(string title, params SearchFilter[] filter)
+    {
+        string error;
+        SubtitleBasicInfo[] found = ((ISubtitleProvider)new OpenSubtitles()).Search(title, filter, out error);
+        return found == null ? error : string.Join(" ", found.Cast<SubtitleInfo>().Select(s => s.Id + ":" + s.Language + ":" + s.FPS + (s.Season > 0 ? ":" + s.Season + "x" + s.Episode : string.Empty)));
+    }
+
+    static void Subtitles()
+    {
+        string error;
+        SubtitleInfo info = (SubtitleInfo)new OpenSubtitles().Search("night harbour", null, out error)[0];
+        Check("OpenSubtitles: a search lists each found title's subtitles, the site's language names and frame rates read as the host's",
+            Found("Night Harbour") == "90011:English:NTSC_Film 90012:Brazilian:PAL_Video 90021:German:NTSC_Print 90022:Default:Other"
+            && info.Title == "Night Harbour" && info.Year == 2004 && info.Release == "Night.Harbour.2004.DVDRip" && info.PublishDate == new DateTime(2005, 2, 1)
+            && info.MediaCount == 1 && info.Publisher == "anna" && info.Imdb == "http://www.imdb.com/title/tt0400001");
+        Check("OpenSubtitles: a series' season and episode: down the series' episode links, only that episode's subtitles (S01E02 or 1x03)",
+            Found("Harbour Watch", new SearchFilterSeason { Value = "1" }, new SearchFilterEpisode { Value = "2" }) == "90102:English:PAL_Video:1x2"
+            && Found("Harbour Watch", new SearchFilterSeason { Value = "1" }, new SearchFilterEpisode { Value = "3" }) == "90103:English:PAL_Video:1x3");
+        Check("OpenSubtitles: the host's language and result-count filters",
+            Found("Night Harbour", new SearchFilterLanguage { Value = "German" }) == "90021:German:NTSC_Print"
+            && Found("Night Harbour", new SearchFilterMaxResults { Value = "1" }) == "90011:English:NTSC_Film");
+        ISubtitleProvider provider = new OpenSubtitles();
+        Check("OpenSubtitles: a subtitle's file by its id; none for an unknown id",
+            System.Text.Encoding.UTF8.GetString(provider.DownloadById("90102")) == "1\r\n00:00:01,000 --> 00:00:05,000\r\nThe storm closes the harbour.\r\n"
+            && provider.DownloadById("1") == null);
+    }
+
     static void Offline()
     {
         IWebProxy sites = WebRequest.DefaultWebProxy;
@@ -120,6 +150,7 @@ static class PluginsTests
         Check("a site that gives no answer: no results and no exception",
             cdUniverse.MCMInterface.SearchByTitleAndYear("Velvet Rooms", "").Count == 0 && IMDB.SYRAVIAInterface.SearchByTitleAndYear("Night Harbour", "").Count == 0
             && TMDbA.MCMInterface.SearchByTitleAndYear("Night", "").Count == 0);
+        Check("OpenSubtitles: a site that gives no answer: no results, the error told", Found("Night Harbour").StartsWith("Error searching subtitles: "));
         WebRequest.DefaultWebProxy = sites;
     }
 }
