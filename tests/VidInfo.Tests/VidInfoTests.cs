@@ -39,6 +39,11 @@ static class VidInfoTests
         return a < 0 || b < a ? null : xml.Substring(a, b - a);
     }
 
+    static bool Parses(string xml)
+    {
+        try { new System.Xml.XmlDocument().LoadXml(xml); return true; } catch (System.Xml.XmlException) { return false; }
+    }
+
     static void Ffmpeg(string args)
     {
         using (var p = Process.Start(new ProcessStartInfo("ffmpeg", "-y -v error " + args) { UseShellExecute = false }))
@@ -63,6 +68,10 @@ static class VidInfoTests
 
         var ffmpeg = Section(Run(Clip, "F"), "FFMPEG");
         Check("ffmpeg alone reads the clip", ffmpeg != null && !ffmpeg.Contains("<Valid>False</Valid>") && ffmpeg.Contains("320"));
+
+        Check("the combined report alone, with no engine reading the file, is well-formed XML", Parses(Run(Clip, "C")));
+        Check("ffprobe reads the video bitrate of a Matroska file from its container", long.Parse(Section(probe, "VideoBitrate").Substring(14)) > 0);
+        Check("MediaInfo gives a Matroska file's length in seconds", mediaInfo.Contains("<VideoDuration>1</VideoDuration>"));
 
         Check("a missing file is reported", Run(Path.Combine(Dir, "none.mkv"), "CFMP").Contains("<Error>File does not exist</Error>"));
         Check("disc images give no report", Run(Path.Combine(Dir, "disc.iso"), "CFMP") == "" && Run(Path.Combine(Dir, "disc.bin"), "P") == "");

@@ -564,11 +564,11 @@ namespace VidInfo
         {
             get
             {
-                int iLength = Utils.CInt(MI.Get(StreamKind.Video, 0, "Duration"), 0);
-                if (iLength < 1) iLength = Utils.CInt(MI.Get(StreamKind.Video, 0, "Source_Duration"), 0);
+                int iLength = (int)Utils.CDbl(MI.Get(StreamKind.Video, 0, "Duration"), 0);
+                if (iLength < 1) iLength = (int)Utils.CDbl(MI.Get(StreamKind.Video, 0, "Source_Duration"), 0);
 
-                if (iLength < 1) iLength = Utils.CInt(MI.Get(StreamKind.Audio, 0, "Duration"), 0);
-                if (iLength < 1) iLength = Utils.CInt(MI.Get(StreamKind.Audio, 0, "Source_Duration"), 0);
+                if (iLength < 1) iLength = (int)Utils.CDbl(MI.Get(StreamKind.Audio, 0, "Duration"), 0);
+                if (iLength < 1) iLength = (int)Utils.CDbl(MI.Get(StreamKind.Audio, 0, "Source_Duration"), 0);
 
                 return new System.TimeSpan(0, 0, 0, 0, iLength);
             }

@@ -706,6 +706,10 @@ namespace VidInfo
                                 }
                                 Results += "\t" + "</FFMPEG>" + "\r\n";
                             }
+                            else
+                            {
+                                Results += "\t" + "</CombinedDetails>" + "\r\n";
+                            }
 
                             if (EngineMediaInfo.Valid || EngineFFMPEG.Valid)
                             {

@@ -38,7 +38,7 @@ namespace ffprobe
 
             VideoFile = file_in.Trim();
 
-            string cmd = "-hide_banner -v warning -analyzeduration 900000000 -probesize 900000000 -print_format compact -show_format -show_streams -show_entries format=duration -find_stream_info -i \"" + VideoFile.Replace("\"", "\\\"") + "\"";
+            string cmd = "-hide_banner -v warning -analyzeduration 900000000 -probesize 900000000 -print_format compact -show_format -show_streams -find_stream_info -i \"" + VideoFile.Replace("\"", "\\\"") + "\"";
 
             if (Utils.WindowsEnvironment)
             {
