@@ -158,7 +158,7 @@ internal sealed class NfoWriter
             }
             else if (cache.MetaData_IsTVSeries)
             {
-                foreach (MediaDirectory mediaDirectory in PluginSerializer.ila(cache.ewi))
+                foreach (MediaDirectory mediaDirectory in PluginSerializer.ila(cache.FileOrFolder))
                 {
                     if (mediaDirectory.ShouldExpand)
                     {

@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 // The options window's layout: its designer file is not among the project's files, so each control
-// stands on the tab page declared before it, one under another, with its name as its text.
+// stands on the tab page declared before it, one under another, with its name (its field's) as its text.
 public sealed partial class OptionsForm : BaseForm
 {
     private CheckBox day;
@@ -666,6 +666,9 @@ public sealed partial class OptionsForm : BaseForm
         foreach (ComboBox choices in new[] { this.comboBox2, this.comboBox13, this.comboBox14, this.comboBox15, this.comboBox18, this.comboBox19 })
             for (int i = 0; i < 12; i++)
                 choices.Items.Add("#" + i);
+        foreach (System.Reflection.FieldInfo field in typeof(OptionsForm).GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance))
+            if (field.GetValue(this) is Control control)
+                control.Name = field.Name;
         this.tabControl1.Dock = DockStyle.Fill;
         foreach (TabPage page in this.tabControl1.TabPages)
         {

@@ -639,6 +639,7 @@ public sealed partial class OptionsForm : BaseForm
     public OptionsForm()
     {
         this.InitializeComponent();
+        this.LoadLocalizedText();
     }
 
     public void LoadLocalizedText()

@@ -79,8 +79,10 @@ static partial class VelteVikTests
         Utils.ifq(registered, "True");
         Utils.ifq(StringTable.emz(-2124381506), "300");
         int stored = 0, standard = 0;
+        bool named = false;
         WithDialog(main, "gde", options =>
         {
+            named = Field<TabPage>(options, "tabPage1").Text == LocalizedStrings.anb() && Field<TabPage>(options, "tabPage6").Text == "tabPage6" && Field<CheckBox>(options, "checkBox2").Text == "checkBox2";
             stored = Seconds(Field<ComboBox>(options, "comboBox6"));
             standard = Seconds(Field<ComboBox>(options, "comboBox7"));
             Field<CheckBox>(options, "checkBox137").Checked = true;
@@ -97,6 +99,17 @@ static partial class VelteVikTests
         Check("a duration shows its setting, else its default", stored == 300 && standard == 600);
         Check("an option saved is kept after a restart", Utils.ier(option) && shown);
         Check("unregistered, an option of the registered edition is saved off", Utils.ifa(registered) == "False");
+        Check("the options show their texts: each control its name, the tabs their own", named);
+
+        // Ctrl+S on a series that is one file writes its own episode's .nfo, none beside another title's video
+        Put("shelf/Harbour.S01E02.mkv", "video");
+        Put("shelf/Harbour.S01E02.mkv.mcm", "<metadata><title>Night Harbour</title><type>TV</type></metadata>");
+        Handler(main, "gcj");
+        foreach (ListViewItem item in titles.Items)
+            item.Selected = item.Text == "Night Harbour";
+        Handler(main, "gce");
+        string episode = Path.Combine(Dir, "shelf", "Harbour.S01E02.mkv.nfo");
+        Check("a series that is one file writes only its own .nfo", File.Exists(episode) && File.ReadAllText(episode).Contains("<episode>02</episode>") && !File.Exists(Path.Combine(Dir, "shelf", "Heat.avi.nfo")));
         main.Dispose();
     }
 }

@@ -21,22 +21,23 @@ namespace VelteVik
 			UltraHD
 		}
 
-		/// <summary>A series folder and its subfolders; those that hold videos open up into episodes.</summary>
+		/// <summary>A series folder and its subfolders, or a series' one file; those that hold videos open up into episodes.</summary>
 		public static List<MediaDirectory> ila(string folder)
 		{
 			var directories = new List<MediaDirectory>();
 			var all = new List<string> { folder };
-			all.AddRange(Directory.GetDirectories(folder, "*", SearchOption.AllDirectories));
+			if (Directory.Exists(folder))
+				all.AddRange(Directory.GetDirectories(folder, "*", SearchOption.AllDirectories));
 			foreach (string path in all)
 				directories.Add(new MediaDirectory { dir_fullname = path, ShouldExpand = ilb(path).Count > 0 });
 			return directories;
 		}
 
-		/// <summary>The episodes in a folder: each video with its metadata document, season and episode ("S01E02" or "1x02").</summary>
+		/// <summary>The episodes in a folder, or a one-file series' episode: each video with its metadata document, season and episode ("S01E02" or "1x02").</summary>
 		public static List<MediaEpisode> ilb(string folder)
 		{
 			var episodes = new List<MediaEpisode>();
-			foreach (string file in Directory.GetFiles(folder))
+			foreach (string file in File.Exists(folder) ? new[] { folder } : Directory.GetFiles(folder))
 			{
 				if (!Utils.IsMediaFile(file))
 					continue;

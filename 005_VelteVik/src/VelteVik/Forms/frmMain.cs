@@ -417,7 +417,7 @@ namespace VelteVik.Forms
 				NfoWriter.WriteNfo(title);
 		}
 
-		// Fourth menu, its last entry: the options
+		// Fifth menu, its last entry: the options
 		private void gde(object sender, EventArgs e)
 		{
 			using (var options = new OptionsForm())
