@@ -216,6 +216,7 @@ namespace cdUniverse
         }
         catch
         {
+          throw;
         }
 
         // cast
@@ -332,6 +333,7 @@ namespace cdUniverse
         }
         catch
         {
+          throw;
         }
 
         // cast
