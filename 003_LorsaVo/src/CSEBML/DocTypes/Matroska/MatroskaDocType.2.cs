@@ -25,9 +25,9 @@ namespace LorsaVo.CSEBML.DocTypes.Matroska
             yield return new MatroskaDocMetaElement(0x3E83BB,   "", null,         null,                 new[] { Info.Id },                       "NextFilename");
             yield return new MatroskaDocMetaElement(0x4444,     "", null,         null,                 new[] { Info.Id },                       "SegmentFamily");
             yield return new MatroskaDocMetaElement(0x6924,     "", null,         null,                 new[] { Info.Id },                       "ChapterTranslate");
-            yield return new MatroskaDocMetaElement(0x69FC,     "", null,         null,                 new[] { ChapterTranslate.Id },           "ChapterTranslateID");
+            yield return new MatroskaDocMetaElement(0x69A5,     "", null,         null,                 new[] { ChapterTranslate.Id },           "ChapterTranslateID");
             yield return new MatroskaDocMetaElement(0x69BF,     "", null,         null,                 new[] { ChapterTranslate.Id },           "ChapterTranslateCodec");
-            yield return new MatroskaDocMetaElement(0x69A5,     "", null,         null,                 new[] { ChapterTranslate.Id },           "ChapterTranslateEditionUID");
+            yield return new MatroskaDocMetaElement(0x69FC,     "", null,         null,                 new[] { ChapterTranslate.Id },           "ChapterTranslateEditionUID");
             yield return new MatroskaDocMetaElement(0x2AD7B1,   "", 1000000UL,    null,                 new[] { Info.Id },                       "TimestampScale");
             yield return new MatroskaDocMetaElement(0x4489,     "", null,         IsValidDuration,      new[] { Info.Id },                       "Duration");
             yield return new MatroskaDocMetaElement(0x4461,     "", null,         null,                 new[] { Info.Id },                       "DateUTC");
@@ -92,9 +92,9 @@ namespace LorsaVo.CSEBML.DocTypes.Matroska
             yield return new MatroskaDocMetaElement(0xAA,       "", 1UL,          isZeroOrOne,          new[] { TrackEntry.Id },                 "CodecDecodeAll");
             yield return new MatroskaDocMetaElement(0x6FAB,     "", null,         null,                 new[] { TrackEntry.Id },                 "TrackOverlay");
             yield return new MatroskaDocMetaElement(0x6624,     "", null,         null,                 new[] { TrackEntry.Id },                 "TrackTranslate");
-            yield return new MatroskaDocMetaElement(0x66FC,     "", null,         null,                 new[] { TrackTranslate.Id },             "TrackTranslateTrackID");
+            yield return new MatroskaDocMetaElement(0x66A5,     "", null,         null,                 new[] { TrackTranslate.Id },             "TrackTranslateTrackID");
             yield return new MatroskaDocMetaElement(0x66BF,     "", null,         null,                 new[] { TrackTranslate.Id },             "TrackTranslateCodec");
-            yield return new MatroskaDocMetaElement(0x66A5,     "", null,         null,                 new[] { TrackTranslate.Id },             "TrackTranslateEditionUID");
+            yield return new MatroskaDocMetaElement(0x66FC,     "", null,         null,                 new[] { TrackTranslate.Id },             "TrackTranslateEditionUID");
             yield return new MatroskaDocMetaElement(0xE0,       "", null,         null,                 new[] { TrackEntry.Id },                 "Video");
             yield return new MatroskaDocMetaElement(0x9A,       "", 0UL,          isZeroOrOne,          new[] { Video.Id },                      "FlagInterlaced");
             yield return new MatroskaDocMetaElement(0x53B8,     "", 0UL,          null,                 new[] { Video.Id },                      "StereoMode");
