@@ -57,7 +57,7 @@ namespace LorsaVo.CSEBML.DocTypes.Matroska
                 yield return new MatroskaDocMetaElement(MatroskaDocType.ReferencePriority.Id, 0UL, null, null, new int[] { MatroskaDocType.BlockGroup.Id }, 745);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.ReferenceBlock.Id, null, null, null, new int[] { MatroskaDocType.BlockGroup.Id }, 758);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.CodecState.Id, null, null, null, new int[] { MatroskaDocType.BlockGroup.Id }, 779);
-                yield return new MatroskaDocMetaElement(MatroskaDocType.Position.Id, null, null, null, new int[] { MatroskaDocType.BlockGroup.Id }, 836);
+                yield return new MatroskaDocMetaElement(MatroskaDocType.Position.Id, null, null, null, new int[] { MatroskaDocType.Cluster.Id }, 836);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.Slices.Id, null, null, null, new int[] { MatroskaDocType.BlockGroup.Id }, 848);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.TimeSlice.Id, 0UL, null, null, new int[] { MatroskaDocType.Slices.Id }, 858);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.LaceNumber.Id, 0UL, null, null, new int[] { MatroskaDocType.TimeSlice.Id }, 917);
@@ -118,7 +118,7 @@ namespace LorsaVo.CSEBML.DocTypes.Matroska
                 yield return new MatroskaDocMetaElement(MatroskaDocType.GammaValue.Id, null, (float)0f, null, new int[] { MatroskaDocType.Video.Id }, 2450);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.FrameRate.Id, null, (float)0f, null, new int[] { MatroskaDocType.Video.Id }, 2466);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.Audio.Id, null, null, null, new int[] { MatroskaDocType.TrackEntry.Id }, 2483);
-                yield return new MatroskaDocMetaElement(MatroskaDocType.SamplingFrequency.Id, null, (float)8000f, null, new int[] { MatroskaDocType.Audio.Id }, 2504);
+                yield return new MatroskaDocMetaElement(MatroskaDocType.SamplingFrequency.Id, (float)8000f, null, null, new int[] { MatroskaDocType.Audio.Id }, 2504);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.OutputSamplingFrequency.Id, null, (float)0f, null, new int[] { MatroskaDocType.Audio.Id }, 2527);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.Channels.Id, 1UL, (ulong)0UL, (ulong)254UL, new int[] { MatroskaDocType.Audio.Id }, 2553);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.ChannelPositions.Id, null, null, null, new int[] { MatroskaDocType.Audio.Id }, 2599);
@@ -131,10 +131,10 @@ namespace LorsaVo.CSEBML.DocTypes.Matroska
                 yield return new MatroskaDocMetaElement(MatroskaDocType.TrackJoinBlocks.Id, null, null, null, new int[] { MatroskaDocType.TrackOperation.Id }, 2738);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.TrackJoinUID.Id, 0UL, null, null, new int[] { MatroskaDocType.TrackJoinBlocks.Id }, 2758);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.BlockAdditionMapping.Id, null, null, null, new int[] { MatroskaDocType.TrackEntry.Id }, 2780);
-                yield return new MatroskaDocMetaElement(MatroskaDocType.BlockAddIDValue.Id, 0UL, null, null, new int[] { MatroskaDocType.TrackEntry.Id }, 2800);
-                yield return new MatroskaDocMetaElement(MatroskaDocType.BlockAddIDName.Id, "\0", null, null, new int[] { MatroskaDocType.TrackEntry.Id }, 2821);
-                yield return new MatroskaDocMetaElement(MatroskaDocType.BlockAddIDType.Id, 0UL, null, null, new int[] { MatroskaDocType.TrackEntry.Id }, 2843);
-                yield return new MatroskaDocMetaElement(MatroskaDocType.BlockAddIDExtraData.Id, new byte[] { 0x00 }, null, null, new int[] { MatroskaDocType.TrackEntry.Id }, 2864);
+                yield return new MatroskaDocMetaElement(MatroskaDocType.BlockAddIDValue.Id, 0UL, null, null, new int[] { MatroskaDocType.BlockAdditionMapping.Id }, 2800);
+                yield return new MatroskaDocMetaElement(MatroskaDocType.BlockAddIDName.Id, "\0", null, null, new int[] { MatroskaDocType.BlockAdditionMapping.Id }, 2821);
+                yield return new MatroskaDocMetaElement(MatroskaDocType.BlockAddIDType.Id, 0UL, null, null, new int[] { MatroskaDocType.BlockAdditionMapping.Id }, 2843);
+                yield return new MatroskaDocMetaElement(MatroskaDocType.BlockAddIDExtraData.Id, new byte[] { 0x00 }, null, null, new int[] { MatroskaDocType.BlockAdditionMapping.Id }, 2864);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.ContentEncodings.Id, null, null, null, new int[] { MatroskaDocType.TrackEntry.Id }, 2886);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.ContentEncoding.Id, null, null, null, new int[] { MatroskaDocType.ContentEncodings.Id }, 2915);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.ContentEncodingOrder.Id, 0UL, null, null, new int[] { MatroskaDocType.ContentEncoding.Id }, 2933);
