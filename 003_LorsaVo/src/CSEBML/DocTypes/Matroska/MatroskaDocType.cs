@@ -990,7 +990,7 @@ namespace LorsaVo.CSEBML.DocTypes.Matroska
         /// processing.
         /// </summary>
         public static readonly EBMLDocElement ChapProcessPrivate =
-            new EBMLDocElement(0x450D, EBMLElementType.Binary, "45D1");
+            new EBMLDocElement(0x450D, EBMLElementType.Binary, "450D");
         /// <summary>
         /// Contains all the commands associated to the Atom.
         /// </summary>
