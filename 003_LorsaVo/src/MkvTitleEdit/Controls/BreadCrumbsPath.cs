@@ -47,6 +47,8 @@ namespace LorsaVo.MkvTitleEdit.Controls {
             unbindActions.Clear();
 
             base.Dispose(disposing);
+            if (disposing)
+                fontDelimeter.Dispose();
         }
 
         [DefaultValue(false)]
@@ -56,6 +58,7 @@ namespace LorsaVo.MkvTitleEdit.Controls {
             }
             set {
                 displayChooseFolder = value;
+                labelChoose.Visible = value;
             }
         }
 
@@ -120,12 +123,13 @@ namespace LorsaVo.MkvTitleEdit.Controls {
         }
 
         private void ChooseFolder_Clicked(object sender, EventArgs e) {
-            FolderBrowserDialog dlg = new FolderBrowserDialog() {
+            using (FolderBrowserDialog dlg = new FolderBrowserDialog() {
                 ShowNewFolderButton = false,
                 SelectedPath = Path,
-            };
-            if (dlg.ShowDialog(this) == DialogResult.OK)
-                Path = dlg.SelectedPath;
+            }) {
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    Path = dlg.SelectedPath;
+            }
         }
 
         /// <summary>
