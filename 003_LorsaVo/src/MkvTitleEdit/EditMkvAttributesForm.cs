@@ -87,7 +87,7 @@ namespace LorsaVo.MkvTitleEdit {
                 return;
 
             // The count comes from the full error sequence and follows a line of 30 equals signs.
-            string errorsText = string.Join(Environment.NewLine, errors.Select(m => m.Message).Union(
+            string errorsText = string.Join(Environment.NewLine, errors.Select(m => m.Message).Concat(
                 new[] { new string('=', 30), string.Format("Всего {0} ошибки/ок: ", errors.Count()) }).ToArray());
 
             MessageBox.Show(this, errorsText, "Errors Get", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -96,8 +96,10 @@ namespace LorsaVo.MkvTitleEdit {
         protected override void OnClosing(CancelEventArgs e) {
             base.OnClosing(e);
             // A false result cancels the close and keeps the form open.
-            if (!SaveChanges(true))
+            if (!SaveChanges(true)) {
                 e.Cancel = true;
+                return;
+            }
 
             viewModel.HandleClose();
         }
@@ -128,7 +130,8 @@ namespace LorsaVo.MkvTitleEdit {
             // Column index -1 is the row header. It is painted normally, the image is drawn over
             // it, and Handled stops the grid from repainting it.
             if (e.ColumnIndex == -1 && ((ListEntryViewModel)row.DataBoundItem).IsDirty()) {
-                var imageSize = Images.CreateDefaultBitmap().Size;
+                var image = Images.CreateDefaultBitmap();
+                var imageSize = image.Size;
                 e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
 
                 var cellSize = e.CellBounds.Size;
@@ -140,7 +143,8 @@ namespace LorsaVo.MkvTitleEdit {
                 var drawRectangle = Rectangle.Inflate(new Rectangle(location, Size.Empty),
                     imageSize.Width / 2, imageSize.Height / 2);
 
-                e.Graphics.DrawImageUnscaled(Images.CreateDefaultBitmap(), drawRectangle);
+                e.Graphics.DrawImageUnscaled(image, drawRectangle);
+                image.Dispose();
                 e.Handled = true;
             }
         }
