@@ -558,6 +558,7 @@ public sealed partial class FileHelper
                         {
                             return false;
                         }
+                        File.Delete(path);
                     }
                     break;
 
@@ -614,6 +615,7 @@ public sealed partial class FileHelper
                         {
                             return false;
                         }
+                        Directory.Delete(path);
                     }
                     break;
 
@@ -948,8 +950,8 @@ public sealed partial class FileHelper
 
         while (true)
         {
-            if (t.ThreadState == ThreadState.Stopped || t.ThreadState == ThreadState.StopRequested ||
-                t.ThreadState == ThreadState.Aborted || t.ThreadState == ThreadState.AbortRequested)
+            if ((t.ThreadState & (ThreadState.Stopped | ThreadState.StopRequested |
+                ThreadState.Aborted | ThreadState.AbortRequested)) != 0)
             {
                 break;
             }
@@ -1035,6 +1037,11 @@ public sealed partial class FileHelper
             if (FileExists(目標路徑檔))
             {
                 if (!強制覆蓋)
+                {
+                    return false;
+                }
+                bakFile = 目標路徑檔 + StringTable.emz(-2124176151) + (DateTime.Now - new DateTime(1970, 1, 1,0, 0, 0, 0)).TotalSeconds.ToString();
+                if (!CopyFile2(目標路徑檔, bakFile))
                 {
                     return false;
                 }
@@ -1147,6 +1154,7 @@ public sealed partial class FileHelper
         //檢查
         if (!出錯)
         {
+            CacheStore.cnb().cnb(StringTable.emz(-2124175932), 要複製的路徑, null, DateTime.Now);
             if (DirectoryExists(目標路徑))
             {
                 return true;
