@@ -21,7 +21,7 @@ public sealed class FilterRuleMatcher
         foreach (FilterRule rule in rules)
         {
             PluginSerializer.LogUI(Localization.ReplaceParameters(Localization.Lang.TestingRule, rule.Type.ToString(), rule.Parameter.ToString()));
-            if (MatchTorrentRule(torrentFilePath, vuzeRelativeDownloadPath, rule) == FilterRuleMatchResult.DidNotMatch)
+            if (MatchTorrentRule(torrentFilePath, vuzeRelativeDownloadPath, rule) != FilterRuleMatchResult.Matched)
                 return FilterRuleMatchResult.DidNotMatch;
         }
         return FilterRuleMatchResult.Matched;
@@ -32,7 +32,7 @@ public sealed class FilterRuleMatcher
         foreach (FilterRule rule in rules)
         {
             PluginSerializer.LogUI(Localization.ReplaceParameters(Localization.Lang.TestingRule, rule.Type.ToString(), rule.Parameter.ToString()));
-            if (MatchMetadataRule(torrentFilePath, vuzeRelativeDownloadPath, rule) == FilterRuleMatchResult.DidNotMatch)
+            if (MatchMetadataRule(torrentFilePath, vuzeRelativeDownloadPath, rule) != FilterRuleMatchResult.Matched)
                 return FilterRuleMatchResult.DidNotMatch;
         }
         return FilterRuleMatchResult.Matched;
@@ -468,7 +468,7 @@ public sealed class FilterRuleMatcher
             .Replace("\\{", "ESCAPEDOPENCURLY")
             .Replace("\\}", "ESCAPEDCLOSECURLY")
             .Replace("\\[", "ESCAPEDOPENSQUARE")
-            .Replace("ESCAPEDPERIOD", "ESCAPEDCLOSESQUARE")
+            .Replace("\\]", "ESCAPEDCLOSESQUARE")
             .Replace("\\|", "ESCAPEDPIPE");
     }
 
