@@ -523,7 +523,7 @@ public sealed partial class MediaFileResolver
                         if (!string.IsNullOrEmpty(folderSeriesId))
                         {
                             string[] folderParts = Utils.GetFilenameSeasonAndEpisode(fileData.GetParentFolder().GetName(), false);
-                            if (Utils.ParseToInt(folderParts[0]) > 0 || folderParts[0] == "FilenameDate" || folderParts[0] == "MassiveSeasonEpisodeGeneral")
+                            if (Utils.ParseToInt(folderParts[0]) > 0 || folderParts[1].StartsWith("FilenameDate") || folderParts[1].StartsWith("MassiveSeasonEpisodeGeneral"))
                             {
                                 string folderSeriesName = Utils.GetFilenameName(fileData.GetParentFolder().GetFullPath(), true, false);
                                 Show = new ShowInfo();
@@ -604,7 +604,7 @@ public sealed partial class MediaFileResolver
                                 matchedAlias = FileKindDetector.GetSecondaryId(FilePath);
                                 LogStamp lookupStamp = new LogStamp();
 
-                                if (matchedName == string.Empty)
+                                if (matchedName != string.Empty)
                                 {
                                     scraper = ScraperLoader.Load(StringTable.Get(-2124256099), false);
                                     SearchHit = scraper.GetById(matchedName);
