@@ -104,7 +104,8 @@ public sealed class MediaMetadata
 
     public void ApplyCategory(string path)
     {
-        MetadataDocument document = MetadataDocument.Open(path);
+        using (MetadataDocument document = MetadataDocument.Open(path))
+        {
         PluginSerializer.ReleaseKind kind = PluginSerializer.ReleaseKind.Unknown;
         string names = (new PathInfo(this.FilePath).GetName().Trim().ToLower() + " " + new FastFileInfo(this.FilePath).GetFileName().Trim().ToLower()).Replace("-", string.Empty).Replace(' ', '.').Replace('_', '.');
         string marker = Utils.ExtractBetween(document.GetXml(), "WWWWWWWW", "WWWWWWWW", 0, true);
@@ -131,25 +132,25 @@ public sealed class MediaMetadata
         }
         if (kind == PluginSerializer.ReleaseKind.Unknown)
         {
-            if (names.Contains("1hiddenInfo") || names.Contains("_1info") || names.Contains("1hiddenXXX"))
+            if (NameContains(names, "1hiddenInfo") || NameContains(names, "_1info") || NameContains(names, "1hiddenXXX"))
             {
                 kind = PluginSerializer.ReleaseKind.Standard;
             }
-            else if (names.Contains("_720i") || names.Contains("_720p") || names.Contains("720_i") || names.Contains("720.i") || names.Contains("720_p") || names.Contains("720x") || names.Contains("720.hdv"))
+            else if (NameContains(names, "_720i") || NameContains(names, "_720p") || NameContains(names, "720_i") || NameContains(names, "720.i") || NameContains(names, "720_p") || NameContains(names, "720x") || NameContains(names, "720.hdv"))
             {
                 kind = PluginSerializer.ReleaseKind.HD720;
             }
-            else if (names.Contains("_1080i") || names.Contains("_1080p") || names.Contains("1080x"))
+            else if (NameContains(names, "_1080i") || NameContains(names, "_1080p") || NameContains(names, "1080x"))
             {
                 kind = PluginSerializer.ReleaseKind.HD1080;
             }
-            else if (names.Contains("_3140i") || names.Contains("_4096i") || names.Contains("_4096p") || names.Contains("3140p") || names.Contains("4096_i") || names.Contains("4096.i") || names.Contains("4096x"))
+            else if (NameContains(names, "_3140i") || NameContains(names, "_4096i") || NameContains(names, "_4096p") || NameContains(names, "3140p") || NameContains(names, "4096_i") || NameContains(names, "4096.i") || NameContains(names, "4096x"))
             {
                 kind = PluginSerializer.ReleaseKind.UltraHD;
             }
             else if (PluginSerializer.IsIdentifierEnabled() && Utils.IsFeatureEnabled("YiW[\x001800"))
             {
-                if (names.Contains("_BDRIP") || names.Contains("_BrRip"))
+                if (NameContains(names, "_BDRIP") || NameContains(names, "_BrRip"))
                 {
                     kind = PluginSerializer.DetectReleaseKindFromName(this.FilePath);
                     if (kind == PluginSerializer.ReleaseKind.Unknown)
@@ -181,6 +182,12 @@ public sealed class MediaMetadata
         {
             document.Save(null);
         }
+        }
+    }
+
+    private static bool NameContains(string names, string value)
+    {
+        return names.Contains(value.ToLower().Replace('_', '.'));
     }
 
     public void SaveMetadata(string path, bool report)
@@ -782,11 +789,11 @@ public sealed class MediaMetadata
             {
                 return true;
             }
-            if (value.StartsWith("sefserw_V2_"))
+            if (value.StartsWith("sefserw_V2_", StringComparison.OrdinalIgnoreCase))
             {
                 return true;
             }
-            return (value == "Undetermin");
+            return string.Equals(value, "Undetermin", StringComparison.OrdinalIgnoreCase);
         }
         return ((this.localMetadata == null) || !this.localMetadata.IsLoaded || this.localMetadata.HasDolbyAudio(stream));
     }
@@ -800,11 +807,11 @@ public sealed class MediaMetadata
             {
                 return true;
             }
-            if (value.StartsWith("sefserw_V2_"))
+            if (value.StartsWith("sefserw_V2_", StringComparison.OrdinalIgnoreCase))
             {
                 return true;
             }
-            return (value == "Undetermin");
+            return string.Equals(value, "Undetermin", StringComparison.OrdinalIgnoreCase);
         }
         return ((this.localMetadata == null) || !this.localMetadata.IsLoaded || this.localMetadata.HasSurroundAudio(stream));
     }
@@ -1128,7 +1135,7 @@ public sealed class MediaMetadata
             duration = duration + ".";
         }
         double sizeMb = Utils.ToDouble(sizeText) / 1024.0;
-        string source = sourceName.ToUpper().Replace("-", string.Empty).Replace("_", string.Empty).Replace(",", string.Empty).Replace("BLURAY:CD", "BLURAY.CD").Replace("BLURAY.CD", "BLURAYRIP");
+        string source = sourceName.ToUpper().Replace("-", string.Empty).Replace("_", string.Empty).Replace(",", string.Empty).Replace("BLURAY:CD", "BLURAY.CD");
         double sourceScore = 0.0;
         if (source == "BLURAYRIP")
         {
