@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Security;
 using System.Text;
 using VelteVik;
 using VelteVik.Common;
@@ -34,16 +35,16 @@ internal sealed class NfoWriter
                     return;
                 }
                 string content = string.Empty;
-                content = content + "<title>" + cache.Title + "</title>";
-                content = content + "<originaltitle>" + cache.Title + "</originaltitle>";
+                content = content + "<title>" + SecurityElement.Escape(cache.Title) + "</title>";
+                content = content + "<originaltitle>" + SecurityElement.Escape(cache.Title) + "</originaltitle>";
                 content += "<isuserclosed>False</isuserclosed>";
-                content = content + "<year>" + cache.Year + "</year>";
+                content = content + "<year>" + SecurityElement.Escape(cache.Year) + "</year>";
                 content += "<sorttitle />";
-                content = content + "<plot>" + cache.Description + "</plot>";
+                content = content + "<plot>" + SecurityElement.Escape(cache.Description) + "</plot>";
                 content = content + "<id>" + Utils.ffy(cache.TMDB_ID).ToString(StringTable.emz(-2124212745)) + "</id>";
                 try
                 {
-                    content = content + "<releasedate>" + DateTime.Parse(cache.xml.huy("rating_date")).ToUniversalTime().ToString("yyyy-MM-dd") + "</releasedate>";
+                    content = content + "<releasedate>" + DateTime.Parse(cache.xml.huy("rating_date")).ToString("yyyy-MM-dd") + "</releasedate>";
                 }
                 catch
                 {
@@ -171,13 +172,13 @@ internal sealed class NfoWriter
                                 string episodeNfoPath = episodeFileInfo.GetDirectoryPath() + Path.DirectorySeparatorChar + episodeFileInfo.GetFileName() + ".nfo";
                                 if (!FileHelper.FileExists(episodeNfoPath))
                                 {
-                                    episodeContent = episodeContent + "<title>" + cache.Title + "</title>";
-                                    episodeContent = episodeContent + "<originaltitle>" + cache.Title + "</originaltitle>";
-                                    episodeContent = episodeContent + "<episodetitle>" + mediaEpisode.hjh.huy("title").Replace("???", "'") + "</episodetitle>";
+                                    episodeContent = episodeContent + "<title>" + SecurityElement.Escape(cache.Title) + "</title>";
+                                    episodeContent = episodeContent + "<originaltitle>" + SecurityElement.Escape(cache.Title) + "</originaltitle>";
+                                    episodeContent = episodeContent + "<episodetitle>" + SecurityElement.Escape(mediaEpisode.hjh.huy("title").Replace("???", "'")) + "</episodetitle>";
                                     episodeContent = episodeContent + "<season>" + Utils.ffy(mediaEpisode.hje) + "</season>";
                                     episodeContent = episodeContent + "<episode>" + Utils.ffy(mediaEpisode.hjf).ToString("00") + "</episode>";
                                     episodeContent += "<isuserclosed>False</isuserclosed>";
-                                    episodeContent = episodeContent + "<plot>" + mediaEpisode.Description.Replace("???", "'") + "</plot>";
+                                    episodeContent = episodeContent + "<plot>" + SecurityElement.Escape(mediaEpisode.Description.Replace("???", "'")) + "</plot>";
                                     try
                                     {
                                         episodeContent = episodeContent + "<aired>" + DateTime.Parse(mediaEpisode.hjh.huy("rating_date")).ToString("dd MMMM yyyy") + "</aired>";
@@ -236,8 +237,9 @@ internal sealed class NfoWriter
                                             break;
                                     }
                                     episodeContent = episodeContent + "<scrapperRating>" + Utils.ffy(mediaEpisode.hjh.huy("user_rating")).ToString(StringTable.emz(-2124212745)) + "</scrapperRating>";
-                                    foreach (string country in Utils.ifr(Utils.ffy(cache.xml.hvj(), "=cm_actor_name=:", "=Server_Response=:", 0, true), ","))
+                                    foreach (string relation in Utils.ifr(Utils.ffy(cache.xml.hvj(), StringTable.emz(-2124247948), StringTable.emz(-2124247965), 0, true), "=cm_actor_name=:"))
                                     {
+                                        string country = relation.Contains("=Server_Response=:") ? Utils.ffy(relation, string.Empty, "=Server_Response=:", 0, true) : string.Empty;
                                         if (country.Trim().Length > 0)
                                         {
                                             episodeContent = episodeContent + "<countries>" + country.Trim() + "</countries>";
@@ -269,7 +271,7 @@ internal sealed class NfoWriter
                                     {
                                         if (actor.Trim().Length > 0)
                                         {
-                                            episodeContent = episodeContent + "<actor><name>" + actor.Trim() + "</name></actor>";
+                                            episodeContent = episodeContent + "<actor><name>" + SecurityElement.Escape(actor.Trim()) + "</name></actor>";
                                         }
                                     }
                                     File.WriteAllText(episodeNfoPath, episodeContent, Encoding.UTF8);
@@ -290,7 +292,7 @@ internal sealed class NfoWriter
 
 	private static string FormatPersonName(string name)
 	{
-		string[] parts = Utils.ffz(name, ",");
+		string[] parts = Utils.ffz(SecurityElement.Escape(name), ",");
 		string result = string.Empty;
 		if (parts[parts.Length - 1].ToLower().StartsWith("jr."))
 		{
@@ -318,7 +320,7 @@ internal sealed class NfoWriter
 		}
 		catch
 		{
-			return name + ";";
+			return SecurityElement.Escape(name) + ";";
 		}
 	}
 }
