@@ -297,7 +297,7 @@ public sealed class StreamResolver
                                 }
                                 cipher = StringTable.Get(-2124277124) + cipher + StringTable.Get(-2124277124);
                                 string signature = Utils.Between(cipher, StringTable.Get(-2124112042), StringTable.Get(-2124277124), 0, true);
-                                candidate.Url = HttpUtility.UrlDecode(Utils.Between(cipher, StringTable.Get(-2124112064), StringTable.Get(-2124277124), 0, true)) + StringTable.Get(-2124112004) + signature;
+                                candidate.Url = HttpUtility.UrlDecode(Utils.Between(cipher, StringTable.Get(-2124112064), StringTable.Get(-2124277124), 0, true));
                                 if (Utils.IsNotEmpty(signature))
                                 {
                                     if (candidate.Url.Contains(StringTable.Get(-2124112004)))
@@ -1014,10 +1014,15 @@ public sealed class StreamResolver
                         {
                             PluginSerializer.WriteDebug(DiagnosticsHelper.DescribeException(ex));
                             error = ex;
+                            WebException webError = ex as WebException;
+                            if (webError != null && webError.Response != null)
+                            {
+                                webError.Response.Close();
+                            }
                         }
                     }
                 }
-                if (error != null)
+                if (error != null && best == null)
                 {
                     throw error;
                 }
