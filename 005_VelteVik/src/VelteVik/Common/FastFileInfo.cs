@@ -340,12 +340,12 @@ namespace VelteVik.Common
 			{
 				if (this._extensionCache == string.Empty)
 				{
-					if (this._fullnameCache.Contains("." ))
+					if (this.GetFileName().Contains("." ))
 					{
 						try
 						{
 							this._extensionCache =
-								this._fullnameCache.Substring(this._fullnameCache.LastIndexOf('.'));
+								this.GetFileName().Substring(this.GetFileName().LastIndexOf('.'));
 						}
 						catch { }
 					}
