@@ -106,7 +106,7 @@ namespace VelteVik {
 									report = report + StringTable.emz(-2124244267) + exception.TargetSite.Name + StringTable.emz(-2124244227);
 								} else if (((int)exception.TargetSite.Attributes & 16) > 0) {
 									if (frames != null) {
-										report = report + StringTable.emz(-2124244248) + frames[frames.Length - 1].GetMethod().ReflectedType.Namespace + StringTable.emz(-2124273639) + exception.TargetSite.Name + StringTable.emz(-2124244227);
+										report = report + StringTable.emz(-2124244248) + frames[0].GetMethod().ReflectedType.Namespace + StringTable.emz(-2124273639) + exception.TargetSite.Name + StringTable.emz(-2124244227);
 									}
 								} else {
 									report = report + StringTable.emz(-2124244248) + exception.TargetSite.Name + StringTable.emz(-2124244227);
@@ -150,7 +150,8 @@ namespace VelteVik {
 							report += StringTable.emz(-2124244452);
 							System.Collections.IEnumerator entries = exception.Data.GetEnumerator();
 							while (entries.MoveNext()) {
-								report = report + entries.Current + StringTable.emz(-2124281133);
+								System.Collections.DictionaryEntry entry = (System.Collections.DictionaryEntry)entries.Current;
+								report = report + entry.Key + StringTable.emz(-2124270565) + entry.Value + StringTable.emz(-2124281133);
 							}
 							report += StringTable.emz(-2124243991);
 						}
@@ -189,8 +190,9 @@ namespace VelteVik {
 		}
 		public static string GetProcessRuntimeInfo() {
 			string info = string.Empty;
-			Process process = Process.GetCurrentProcess();
-			return info + StringTable.emz(-2124244437) + (DateTime.Now - process.StartTime).ToString() + StringTable.emz(-2124281133) + StringTable.emz(-2124281133) + EnvironmentInfo.cnv(false, true);
+			using (Process process = Process.GetCurrentProcess()) {
+				return info + StringTable.emz(-2124244437) + (DateTime.Now - process.StartTime).ToString() + StringTable.emz(-2124281133) + StringTable.emz(-2124281133) + EnvironmentInfo.cnv(false, true);
+			}
 		}
 	}
 }
