@@ -274,6 +274,7 @@ namespace VelteVik
                         strXML = strXML.Replace(StringTable.Get(-2123932912), string.Empty);
                         strXML = strXML.Replace(StringTable.Get(-2123932927), string.Empty);
                         strXML = strXML.Replace(StringTable.Get(-2123932878), string.Empty);
+                        strXML = strXML.Replace(StringTable.Get(-2123929960), string.Empty);
                     }
 
                     if (strXML.Contains(StringTable.Get(-2123932893)))
@@ -562,6 +563,7 @@ namespace VelteVik
             catch (Exception X1ExceptError)
             {
                 LogError(DiagnosticsHelper.DescribeExceptionChain(X1ExceptError));
+                strXML = string.Empty;
             }
 
             return strXML;
