@@ -811,9 +811,9 @@ public sealed partial class OptionsForm : BaseForm
             ApplyHintToCheckBox(checkBox179, Utils.iez(StringTable.emz(-2124309636)));
             ApplyHintToButton(button14);
             ApplyHintToTextBox(textBox26, string.Empty);
-            ApplyHintToTextBox(textBox25, string.Empty);
+            ApplyHintToTextBox(textBox25, StringTable.emz(-2124308489));
             ApplyHintToTextBox(textBox24, string.Empty);
-            ApplyHintToTextBox(textBox23, StringTable.emz(-2124308489));
+            ApplyHintToTextBox(textBox23, string.Empty);
             ApplyHintToTextBox(textBox27, StringTable.emz(-2124199509));
             ApplyHintToTextBox(textBox35, DefaultValues.huk());
             ApplyHintToCheckBox(checkBox147, false);
