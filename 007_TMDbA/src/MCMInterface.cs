@@ -478,9 +478,8 @@ namespace TMDbA {
                   sGenres = sGenres + ReadJSONField(sThisGenre, "name") + "|";
                }
             }
-            // "X-Rated" is appended unless both "X-Rated" and "Adult" are already among the
-            // genres.
-            if(!sGenres.Contains("X-Rated") || !sGenres.Contains("Adult")) { sGenres += "|X-Rated"; }
+            // "X-Rated" is appended unless it is already among the genres.
+            if(!sGenres.Contains("X-Rated")) { sGenres += "|X-Rated"; }
             info.AllGenres = MCM_Common.Utils.SubStrings(sGenres, "|");
 
             // studios
@@ -668,13 +667,13 @@ namespace TMDbA {
       }
 
       /// <summary>
-      /// The configuration reply is fetched once and reused for every later call; an empty reply is
-      /// fetched again the next time.
+      /// The configuration reply is fetched once and reused for every later call; an empty reply or
+      /// a failure marker is fetched again the next time.
       /// </summary>
       static string _ConfigJSON = string.Empty;
       private static string API3__Config {
          get {
-            if(string.IsNullOrEmpty(_ConfigJSON))
+            if(string.IsNullOrEmpty(_ConfigJSON) || _ConfigJSON.StartsWith("[timeout]") || _ConfigJSON.StartsWith("[exception: "))
                _ConfigJSON = MCM_Common.Utils.PageFetch("http://api.themoviedb.org/3/configuration?api_key=" + API_Key);
 
             return _ConfigJSON;
@@ -936,8 +935,9 @@ namespace TMDbA {
                Utils.Logger(Tag + "fetching cast/crew \"" + sName + "\"");
                string sTMP = sPersonURL;
                if(sTMP != "") {
-                  WebClient wc = new WebClient();
-                  wc.DownloadFile(sTMP, destmp + "\\folder.jpg");
+                  using(WebClient wc = new WebClient()) {
+                     wc.DownloadFile(sTMP, destmp + "\\folder.jpg");
+                  }
                }
             }
          } catch(Exception e) {
