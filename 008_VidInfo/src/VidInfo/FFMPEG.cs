@@ -45,6 +45,10 @@ namespace VidInfo
 				{
 					string[] dims = new[] {Width.ToString(), Height.ToString()};
 					double aspect = Utils.CDbl(dims[0]) / Utils.CDbl(dims[1]);
+					if (double.IsNaN(aspect) || double.IsInfinity(aspect))
+					{
+						throw new FormatException();
+					}
 					if (aspect <= 1.5D)
 					{
 						result = "4:3";
@@ -778,6 +782,8 @@ namespace VidInfo
 						Thread.Sleep(10);
 					}
 					while (pFFMPEG.HasExited == false);
+
+					pFFMPEG.WaitForExit();
 
 					try
 					{
