@@ -157,11 +157,11 @@ namespace VidInfo
 		{
 			get
 			{
-				if (_Extension == string.Empty && _FullFileName.Contains("."))
+				if (_Extension == string.Empty && Name.Contains("."))
 				{
 					try
 					{
-						_Extension = _FullFileName.Substring(_FullFileName.LastIndexOf (char.Parse (".")));
+						_Extension = Name.Substring(Name.LastIndexOf (char.Parse (".")));
 					}
 					catch
 					{
