@@ -324,7 +324,7 @@ namespace VidInfo
 
             string sC = "";
             string ChannelsOriginal = MI.Get(StreamKind.Audio, iStream, "Channel(s)_Original");
-            if (Utils.CInt(ChannelsOriginal, 0) < 0)
+            if (string.IsNullOrEmpty(ChannelsOriginal))
             {
                 ChannelsOriginal = MI.Get(StreamKind.Audio, iStream, "Channel(s)");
             }
@@ -342,7 +342,7 @@ namespace VidInfo
                         if (Utils.CInt(s, 0) > Utils.CInt(sC, 0))
                         {
                             sC = s.Trim();
-                            B = c;
+                            B = c - 1;
                         }
                     }
                     c = B;
@@ -633,22 +633,35 @@ namespace VidInfo
             }
         }
 
+        private static void CloseInfo(MediaInfo m)
+        {
+            if (m.MI != null)
+            {
+                m.MI.Close();
+                m.MI = null;
+            }
+            m.Valid = false;
+        }
+
         public static string GetAspect(string sFileName)
         {
             MediaInfo m = new MediaInfo(sFileName);
-            return m.Aspect;
+            try { return m.Aspect; }
+            finally { CloseInfo(m); }
         }
 
         public static int GetWidth(string sFileName)
         {
             MediaInfo m = new MediaInfo(sFileName);
-            return m.Width;
+            try { return m.Width; }
+            finally { CloseInfo(m); }
         }
 
         public static int GetHeight(string sFileName)
         {
             MediaInfo m = new MediaInfo(sFileName);
-            return m.Height;
+            try { return m.Height; }
+            finally { CloseInfo(m); }
         }
 
     } // MediaInfoClass
