@@ -268,6 +268,7 @@ namespace VidInfo
                     if (Combined)
                     {
                         Results += "\t" + "<CombinedDetails>" + "\r\n";
+                        string CombinedStart = Results;
 
                         try
                         {
@@ -713,7 +714,7 @@ namespace VidInfo
 
                             if (EngineMediaInfo.Valid || EngineFFMPEG.Valid)
                             {
-                                if (MediaInfo && EngineMediaInfo.Valid && EngineMediaInfo.AudioChannelsCombined(EngineMediaInfo.WhichStreamToUseForAudio) != EngineFFMPEG.AudioChannelsCombined)
+                                if (MediaInfo && EngineMediaInfo.Valid && FFMPEG && EngineFFMPEG.Valid && EngineMediaInfo.AudioChannelsCombined(EngineMediaInfo.WhichStreamToUseForAudio) != EngineFFMPEG.AudioChannelsCombined)
                                 {
                                     Results += "\t" + "<CombinedWarning>" + "\r\n";
                                     Results += "\t\t" + "<Message>MediaInfo and FFMPEG don't agree on the number of channels.  This is usually caused by quality inspection differences in the audio streams.</Message>" + "\r\n";
@@ -721,8 +722,11 @@ namespace VidInfo
                                 }
                             }
                         }
-                        catch
+                        catch (Exception EngineException)
                         {
+                            Results = CombinedStart;
+                            Results = Results + "\t\t" + "<Exception>" + EngineException.GetType().ToString() + "</Exception>" + "\r\n";
+                            Results = Results + "\t\t" + "<ExceptionMessage>" + XmlText(EngineException.Message) + "</ExceptionMessage>" + "\r\n";
                             Results += "\t" + "</CombinedDetails>" + "\r\n";
                         }
                     }
