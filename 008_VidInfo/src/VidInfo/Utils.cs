@@ -433,7 +433,7 @@ namespace VidInfo {
 						}
 					}
 
-					if (t.ThreadState == ThreadState.Stopped || t.ThreadState == ThreadState.StopRequested || t.ThreadState == ThreadState.Aborted || t.ThreadState == ThreadState.AbortRequested) {
+					if ((t.ThreadState & (ThreadState.Stopped | ThreadState.StopRequested | ThreadState.Aborted | ThreadState.AbortRequested)) != 0) {
 						break;
 					}
 
@@ -469,7 +469,7 @@ namespace VidInfo {
 						}
 					}
 
-					if (t.ThreadState == ThreadState.Stopped || t.ThreadState == ThreadState.StopRequested || t.ThreadState == ThreadState.Aborted || t.ThreadState == ThreadState.AbortRequested) {
+					if ((t.ThreadState & (ThreadState.Stopped | ThreadState.StopRequested | ThreadState.Aborted | ThreadState.AbortRequested)) != 0) {
 						break;
 					}
 
@@ -704,7 +704,11 @@ namespace VidInfo {
 					}
 
 					if (found == -1) {
-						return (0);
+						return (last.CompareTo(newf));
+					}
+
+					while (found > 0 && Char.IsNumber (last [found - 1])) {
+						found--;
 					}
 
 					var lastnum = -1;
