@@ -317,7 +317,7 @@ namespace VidInfo {
 
 		public string FPS {
 			get {
-				if ((MI != null && MI.Valid) && (!string.IsNullOrEmpty (MI.Aspect))) {
+				if ((MI != null && MI.Valid) && (!string.IsNullOrEmpty (MI.FPS))) {
 					return (MI.FPS);
 				}
 
