@@ -996,6 +996,7 @@ disposition:attached_pic=0
 
                     // calc aspect
                     double dblAspect = Utils.CDbl_FFPROBE(val[0]) / Utils.CDbl_FFPROBE(val[1]);
+                    if (double.IsInfinity(dblAspect) || double.IsNaN(dblAspect)) return str;
 
                     // 4:3	= 1.33333334
                     // 5:3	= 1.55555555
@@ -1488,12 +1489,12 @@ disposition:attached_pic=0
                         // ------
                         // ------
 
-                        if (temp == "DISPOSITION:forced=0")
+                        if (temp.ToLower() == "disposition:forced=0")
                         {
                             newstream.IsForced = false;
                         }
 
-                        if (temp == "DISPOSITION:forced=1")
+                        if (temp.ToLower() == "disposition:forced=1")
                         {
                             newstream.IsForced = true;
                         }
