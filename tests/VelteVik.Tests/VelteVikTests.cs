@@ -78,6 +78,10 @@ static partial class VelteVikTests
             Check("MoveOrCopyFile refuses an existing target unless forced", !FileHelper.MoveOrCopyFile(a, b, false, false) && File.Exists(a));
             Check("MoveOrCopyFile forced replaces the target and removes the source", FileHelper.MoveOrCopyFile(a, b, true, false) && !File.Exists(a) && File.ReadAllText(b) == "new");
             Check("DeleteDirectory removes a folder with its files", FileHelper.DeleteDirectory(Path.Combine(Dir, "move"), DeleteMode.Normal, false) && !Directory.Exists(Path.Combine(Dir, "move")));
+            string moved = Path.GetDirectoryName(Put("moving/old/a.txt", "a"));
+            Check("a moved folder is missing at its old path at once", FileHelper.DirectoryExists(moved) && FileHelper.MoveDirectory(moved, moved + "-new") && !FileHelper.DirectoryExists(moved));
+            string shortcut = Put("shortcut.lnk", "link");
+            Check("DeleteFile of links only removes a link", FileHelper.DeleteFile(shortcut, DeleteMode.LinksOnly, false) && !File.Exists(shortcut));
 
             // Encrypted files read back as written; the file itself holds no plain text
             string secret = Path.Combine(Dir, "secret.dat");
@@ -122,7 +126,7 @@ static partial class VelteVikTests
             Check("WriteNfo writes a movie's .nfo", nfo.Contains("<title>Alien</title>") && nfo.Contains("<year>1979</year>") && nfo.Contains("<plot>In space.</plot>") && nfo.Contains("<id>348")
                 && nfo.Contains("<mpaa>R</mpaa>") && nfo.Contains("<genre>Horror</genre>") && nfo.Contains("<director>Ridley;Scott,</director>") && nfo.Contains("<scrapperRating>7</scrapperRating>"));
             string show = Path.Combine(Dir, "Show");
-            Put("Show/folder.mcm", "<metadata><title>Show</title><type>TV</type><network>BBC</network><rating_code>TV14</rating_code></metadata>");
+            Put("Show/folder.mcm", "<metadata><title>Show</title><type>TV</type><network>BBC</network><rating_code>TV14</rating_code><cast>=cm_actor_name=:Ann Lee=Server_Response=:</cast></metadata>");
             Put("Show/Season 1/Show S01E02.mkv", "video");
             Put("Show/Season 1/Show S01E02.mkv.mcm", "<metadata><title>Pilot</title><description>First.</description><genres>Drama</genres></metadata>");
             Put("Show/Season 1/Show S01E03.mkv", "video");
@@ -131,10 +135,18 @@ static partial class VelteVikTests
             string episode = File.ReadAllText(Path.Combine(show, "Season 1", "Show S01E02.mkv.nfo"));
             Check("WriteNfo writes each new episode's .nfo", episode.Contains("<episodetitle>Pilot</episodetitle>") && episode.Contains("<season>1</season>") && episode.Contains("<episode>02</episode>")
                 && episode.Contains("<studio>BBC</studio>") && episode.Contains("<mpaa>PG-13</mpaa>") && File.ReadAllText(Path.Combine(show, "Season 1", "Show S01E03.mkv.nfo")) == "kept");
+            Check("an episode's .nfo names its cast as actors, not as countries", episode.Contains("<actor><name>Ann Lee</name></actor>") && !episode.Contains("<countries>"));
+            Put("Tom & Jerry/Tom.mkv", "video");
+            Put("Tom & Jerry/folder.mcm", "<metadata><title>Tom &amp; Jerry</title><type>Movie</type></metadata>");
+            WriteNfo(new MCMCache(Path.Combine(Dir, "Tom & Jerry")));
+            Check("a title's ampersand is written escaped", File.ReadAllText(Path.Combine(Dir, "Tom & Jerry", "Tom.mkv.nfo")).Contains("<title>Tom &amp; Jerry</title>"));
             WriteNfo(new MCMCache(Path.Combine(Dir, "nowhere")));
             Check("WriteNfo of a missing folder writes nothing", !Directory.Exists(Path.Combine(Dir, "nowhere")));
 
             Check("BuildMediaName fills the naming template from the title's record", PluginSerializer.BuildMediaName(movie, false, 0) == "Alien (1979)");
+            Put("Heat/Heat.mkv", "video");
+            Put("Heat/folder.mcm", "<metadata><title>Heat</title><type>Movie</type></metadata>");
+            Check("a movie with no year keeps no year field in its name", PluginSerializer.BuildMediaName(Path.Combine(Dir, "Heat"), false, 0) == "Heat ()");
 
             // Resolving files: an episode of a series in the library; an episode tagged by its own record; an unknown show
             Put("library/The Show/folder.mcm", "<metadata><title>The Show</title><type>TV</type><tvdb_id>123</tvdb_id></metadata>");
@@ -161,7 +173,11 @@ static partial class VelteVikTests
             var saved = MetadataDocument.Open(video);
             Check("media details saved with their resolution class", saved.GetValue("Video/Duration") == "90" && saved.GetValue("Video/Resolution") == "WWWWWWWWHD3140WWWWWWWW");
             Check("no service answer, no details", !new MediaMetadata(Put("media/other.mkv", "video")).HasMetadata());
+            string named = Put("media/Movie_720p.mkv", "video");
+            new MediaMetadata(named).SaveMetadata(named, false);
+            Check("a release's resolution class is read from its name", MetadataDocument.Open(named).GetValue("Video/Resolution") == "WWWWWWWWOHD3648WWWWWWWW");
             Check("quality score", MediaMetadata.ComputeScore("h264", "Q1080", "8000", "REMUX", "5", "1536000") == 80 && MediaMetadata.ComputeScore("h264", "", "", "", "", "") == 0);
+            Check("a Blu-ray CD scores below a Blu-ray rip", MediaMetadata.ComputeScore("", "", "", "BLURAY.CD", "", "") < MediaMetadata.ComputeScore("", "", "", "BLURAYRIP", "", ""));
 
             // Text layout: brackets open an indented block, their content starts on a new line, closing ones end it
             Check("TextFormatter lays out nested JSON", TextFormatter.Beautify("{\"a\":1,\"b\":[2,3],\"c\":{\"d\":\"x y\"}}").Replace("\r", "")

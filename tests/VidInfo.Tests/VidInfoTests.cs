@@ -70,6 +70,8 @@ static class VidInfoTests
         Check("ffmpeg alone reads the clip", ffmpeg != null && !ffmpeg.Contains("<Valid>False</Valid>") && ffmpeg.Contains("320"));
 
         Check("the combined report alone, with no engine reading the file, is well-formed XML", Parses(Run(Clip, "C")));
+        var withoutFfmpeg = Run(Clip, "CM");
+        Check("the combined report with MediaInfo and no ffmpeg warns of no disagreement", Section(withoutFfmpeg, "CombinedDetails") != null && !withoutFfmpeg.Contains("<CombinedWarning>"));
         Check("ffprobe reads the video bitrate of a Matroska file from its container", long.Parse(Section(probe, "VideoBitrate").Substring(14)) > 0);
         Check("MediaInfo gives a Matroska file's length in seconds", mediaInfo.Contains("<VideoDuration>1</VideoDuration>"));
 
