@@ -103,10 +103,10 @@ public sealed partial class FileHelper
         return GetFileSize(filePath, defLen, 10);
     }
 
-    public long GetFileSize(string filePath, int defLen)
+    public long GetFileSize(string filePath, int lastSecondsToCache)
     {
 
-        return GetFileSize(filePath, 0, defLen);
+        return GetFileSize(filePath, 0, lastSecondsToCache);
     }
 
     public long GetFileSize(string filePath, long defLen, int lastSecondsToCache)
@@ -140,10 +140,10 @@ public sealed partial class FileHelper
         return ReadFileSize(filePath, defLen, 10);
     }
 
-    public static long ReadFileSize(string filePath, int defLen)
+    public static long ReadFileSize(string filePath, int lastSecondsToCache)
     {
 
-        return ReadFileSize(filePath, 0, defLen);
+        return ReadFileSize(filePath, 0, lastSecondsToCache);
     }
 
     public static long ReadFileSize(string filePath, long defLen, int lastSecondsToCache)
@@ -172,10 +172,10 @@ public sealed partial class FileHelper
         return ReadFileTime(filePath, defValue, 10);
     }
 
-    public static DateTime ReadFileTime(string filePath, int defValue)
+    public static DateTime ReadFileTime(string filePath, int lastSecondsToCache)
     {
 
-        return ReadFileTime(filePath, DefaultTime, defValue);
+        return ReadFileTime(filePath, DefaultTime, lastSecondsToCache);
     }
 
     public static DateTime ReadFileTime(string filePath, DateTime defValue, int lastSecondsToCache)
