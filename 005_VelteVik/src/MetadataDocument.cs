@@ -103,12 +103,6 @@ public sealed class MetadataDocument : IDisposable
 
 	public string EntryValue(string name) { return GetValue(name); }
 
-	public string huy(string name) { return GetValue(name); }
-
-	public string hvj() { return GetXml(); }
-
-	public void hvb() { Load(); }
-
 	public void Dispose()
 	{
 	}

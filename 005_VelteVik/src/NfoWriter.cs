@@ -20,7 +20,7 @@ internal sealed class NfoWriter
                 return;
             }
             cache.fbg(MCMCache.CacheLoadMode.Default);
-            cache.xml.hvb();
+            cache.xml.Load();
             cache.idj(cache.FileOrFolder);
             string nfoPath = string.Empty;
             if (cache.MetaData_IsMovieOrAdult)
@@ -44,7 +44,7 @@ internal sealed class NfoWriter
                 content = content + "<id>" + Utils.ffy(cache.TMDB_ID).ToString(StringTable.emz(-2124212745)) + "</id>";
                 try
                 {
-                    content = content + "<releasedate>" + DateTime.Parse(cache.xml.huy("rating_date")).ToString("yyyy-MM-dd") + "</releasedate>";
+                    content = content + "<releasedate>" + DateTime.Parse(cache.xml.GetValue("rating_date")).ToString("yyyy-MM-dd") + "</releasedate>";
                 }
                 catch
                 {
@@ -52,16 +52,16 @@ internal sealed class NfoWriter
                 }
                 content += "<thumb />";
                 int flags = 0;
-                if (cache.xml.huy("rating_code").Length > 0 && Utils.ffy(cache.xml.huy("rating_code").Substring(0, 1)) >= 2)
+                if (cache.xml.GetValue("rating_code").Length > 0 && Utils.ffy(cache.xml.GetValue("rating_code").Substring(0, 1)) >= 2)
                 {
                     flags += 2;
                 }
-                if (Utils.ffy(cache.xml.huy("VideoBitRate")) >= 1200)
+                if (Utils.ffy(cache.xml.GetValue("VideoBitRate")) >= 1200)
                 {
                     flags += 4096;
                 }
                 content = content + "<videoflags>" + flags.ToString() + "</videoflags>";
-                int rating = (int)(Utils.ifl(cache.xml.huy("user_rating")) - 1.3);
+                int rating = (int)(Utils.ifl(cache.xml.GetValue("user_rating")) - 1.3);
                 if (rating < 1)
                 {
                     rating = 1;
@@ -71,7 +71,7 @@ internal sealed class NfoWriter
                     rating = 7;
                 }
                 content = content + "<scrapperRating>" + rating.ToString() + "</scrapperRating>";
-                foreach (string relation in Utils.ifr(Utils.ffy(cache.xml.hvj(), StringTable.emz(-2124247948), StringTable.emz(-2124247965), 0, true), "=cm_actor_name=:"))
+                foreach (string relation in Utils.ifr(Utils.ffy(cache.xml.GetXml(), StringTable.emz(-2124247948), StringTable.emz(-2124247965), 0, true), "=cm_actor_name=:"))
                 {
                     if (relation.Contains("=Server_Response=:"))
                     {
@@ -92,11 +92,11 @@ internal sealed class NfoWriter
                 {
                     content = content + "<director>" + FormatPersonName(cache.Director) + "</director>";
                 }
-                if (cache.xml.huy("genres").Length > 0)
+                if (cache.xml.GetValue("genres").Length > 0)
                 {
-                    content = content + "<genre>" + cache.xml.huy("genres") + "</genre>";
+                    content = content + "<genre>" + cache.xml.GetValue("genres") + "</genre>";
                 }
-                foreach (string job in Utils.ifr(Utils.ffy(cache.xml.hvj(), StringTable.emz(-2124246237), StringTable.emz(-2124246317), 0, true), "job_name=Screenplay=,=job=:"))
+                foreach (string job in Utils.ifr(Utils.ffy(cache.xml.GetXml(), StringTable.emz(-2124246237), StringTable.emz(-2124246317), 0, true), "job_name=Screenplay=,=job=:"))
                 {
                     if (job.Contains("=job_name=:"))
                     {
@@ -115,7 +115,7 @@ internal sealed class NfoWriter
                         }
                     }
                 }
-                string ratingCode = cache.xml.huy("rating_code").Trim().ToUpper().Replace("NOT RATED", string.Empty)
+                string ratingCode = cache.xml.GetValue("rating_code").Trim().ToUpper().Replace("NOT RATED", string.Empty)
                     .Replace("NOT RATE D", string.Empty);
                 switch (ratingCode)
                 {
@@ -159,30 +159,30 @@ internal sealed class NfoWriter
             }
             else if (cache.MetaData_IsTVSeries)
             {
-                foreach (MediaDirectory mediaDirectory in PluginSerializer.ila(cache.FileOrFolder))
+                foreach (MediaDirectory mediaDirectory in PluginSerializer.ListDirectories(cache.FileOrFolder))
                 {
                     if (mediaDirectory.ShouldExpand)
                     {
-                        foreach (MediaEpisode mediaEpisode in PluginSerializer.ilb(mediaDirectory.dir_fullname))
+                        foreach (MediaEpisode mediaEpisode in PluginSerializer.ListEpisodes(mediaDirectory.dir_fullname))
                         {
                             string episodeContent = string.Empty;
                             try
                             {
-                                FastFileInfo episodeFileInfo = new FastFileInfo(mediaEpisode.hji);
+                                FastFileInfo episodeFileInfo = new FastFileInfo(mediaEpisode.VideoFile);
                                 string episodeNfoPath = episodeFileInfo.GetDirectoryPath() + Path.DirectorySeparatorChar + episodeFileInfo.GetFileName() + ".nfo";
                                 if (!FileHelper.FileExists(episodeNfoPath))
                                 {
                                     episodeContent = episodeContent + "<title>" + SecurityElement.Escape(cache.Title) + "</title>";
                                     episodeContent = episodeContent + "<originaltitle>" + SecurityElement.Escape(cache.Title) + "</originaltitle>";
-                                    episodeContent = episodeContent + "<episodetitle>" + SecurityElement.Escape(mediaEpisode.hjh.huy("title").Replace("???", "'")) + "</episodetitle>";
-                                    episodeContent = episodeContent + "<season>" + Utils.ffy(mediaEpisode.hje) + "</season>";
-                                    episodeContent = episodeContent + "<episode>" + Utils.ffy(mediaEpisode.hjf).ToString("00") + "</episode>";
+                                    episodeContent = episodeContent + "<episodetitle>" + SecurityElement.Escape(mediaEpisode.Metadata.GetValue("title").Replace("???", "'")) + "</episodetitle>";
+                                    episodeContent = episodeContent + "<season>" + Utils.ffy(mediaEpisode.Season) + "</season>";
+                                    episodeContent = episodeContent + "<episode>" + Utils.ffy(mediaEpisode.Episode).ToString("00") + "</episode>";
                                     episodeContent += "<isuserclosed>False</isuserclosed>";
                                     episodeContent = episodeContent + "<plot>" + SecurityElement.Escape(mediaEpisode.Description.Replace("???", "'")) + "</plot>";
                                     try
                                     {
-                                        episodeContent = episodeContent + "<aired>" + DateTime.Parse(mediaEpisode.hjh.huy("rating_date")).ToString("dd MMMM yyyy") + "</aired>";
-                                        episodeContent = episodeContent + "<releasedate>" + DateTime.Parse(mediaEpisode.hjh.huy("rating_date")).ToString("yyyy-MM-dd") + "</releasedate>";
+                                        episodeContent = episodeContent + "<aired>" + DateTime.Parse(mediaEpisode.Metadata.GetValue("rating_date")).ToString("dd MMMM yyyy") + "</aired>";
+                                        episodeContent = episodeContent + "<releasedate>" + DateTime.Parse(mediaEpisode.Metadata.GetValue("rating_date")).ToString("yyyy-MM-dd") + "</releasedate>";
                                     }
                                     catch
                                     {
@@ -190,7 +190,7 @@ internal sealed class NfoWriter
                                         episodeContent += "<releasedate></releasedate>";
                                     }
                                     episodeContent = episodeContent + "<studio>" + cache.Network + "</studio>";
-                                    string episodeRatingCode = cache.xml.huy("rating_code").Trim().ToUpper().Replace("NOT RATED", string.Empty)
+                                    string episodeRatingCode = cache.xml.GetValue("rating_code").Trim().ToUpper().Replace("NOT RATED", string.Empty)
                                         .Replace("NOT RATE D", string.Empty);
                                     switch (episodeRatingCode)
                                     {
@@ -236,8 +236,8 @@ internal sealed class NfoWriter
                                             }
                                             break;
                                     }
-                                    episodeContent = episodeContent + "<scrapperRating>" + Utils.ffy(mediaEpisode.hjh.huy("user_rating")).ToString(StringTable.emz(-2124212745)) + "</scrapperRating>";
-                                    foreach (string relation in Utils.ifr(Utils.ffy(cache.xml.hvj(), StringTable.emz(-2124247948), StringTable.emz(-2124247965), 0, true), "=cm_actor_name=:"))
+                                    episodeContent = episodeContent + "<scrapperRating>" + Utils.ffy(mediaEpisode.Metadata.GetValue("user_rating")).ToString(StringTable.emz(-2124212745)) + "</scrapperRating>";
+                                    foreach (string relation in Utils.ifr(Utils.ffy(cache.xml.GetXml(), StringTable.emz(-2124247948), StringTable.emz(-2124247965), 0, true), "=cm_actor_name=:"))
                                     {
                                         string country = relation.Contains("=Server_Response=:") ? Utils.ffy(relation, string.Empty, "=Server_Response=:", 0, true) : string.Empty;
                                         if (country.Trim().Length > 0)
@@ -245,29 +245,29 @@ internal sealed class NfoWriter
                                             episodeContent = episodeContent + "<countries>" + country.Trim() + "</countries>";
                                         }
                                     }
-                                    episodeContent = episodeContent + "<director>" + FormatPersonName(mediaEpisode.hjh.huy("director-primary").Trim()) + "</director>";
-                                    foreach (string genre in Utils.ifr(mediaEpisode.hjh.huy("genres"), ","))
+                                    episodeContent = episodeContent + "<director>" + FormatPersonName(mediaEpisode.Metadata.GetValue("director-primary").Trim()) + "</director>";
+                                    foreach (string genre in Utils.ifr(mediaEpisode.Metadata.GetValue("genres"), ","))
                                     {
                                         if (genre.Trim().Length > 0)
                                         {
                                             episodeContent = episodeContent + "<genre>" + FormatPersonName(genre.Trim()) + "</genre>";
                                         }
                                     }
-                                    foreach (string credit in Utils.ifr(cache.xml.huy("Director"), ","))
+                                    foreach (string credit in Utils.ifr(cache.xml.GetValue("Director"), ","))
                                     {
                                         if (credit.Trim().Length > 0)
                                         {
                                             episodeContent = episodeContent + "<credits>" + FormatPersonName(credit.Trim()) + "</credits>";
                                         }
                                     }
-                                    foreach (string writer in Utils.ifr(mediaEpisode.hjh.huy("Writer"), ","))
+                                    foreach (string writer in Utils.ifr(mediaEpisode.Metadata.GetValue("Writer"), ","))
                                     {
                                         if (writer.Trim().Length > 0)
                                         {
                                             episodeContent = episodeContent + "<writer>" + FormatPersonName(writer.Trim()) + "</writer>";
                                         }
                                     }
-                                    foreach (string actor in Utils.ifr(Utils.ffy(cache.xml.hvj(), "=cm_actor_name=:", "=Server_Response=:", 0, true), ","))
+                                    foreach (string actor in Utils.ifr(Utils.ffy(cache.xml.GetXml(), "=cm_actor_name=:", "=Server_Response=:", 0, true), ","))
                                     {
                                         if (actor.Trim().Length > 0)
                                         {

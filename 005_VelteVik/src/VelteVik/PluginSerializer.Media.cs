@@ -22,19 +22,19 @@ namespace VelteVik
 		}
 
 		/// <summary>A series folder and its subfolders, or a series' one file; those that hold videos open up into episodes.</summary>
-		public static List<MediaDirectory> ila(string folder)
+		public static List<MediaDirectory> ListDirectories(string folder)
 		{
 			var directories = new List<MediaDirectory>();
 			var all = new List<string> { folder };
 			if (Directory.Exists(folder))
 				all.AddRange(Directory.GetDirectories(folder, "*", SearchOption.AllDirectories));
 			foreach (string path in all)
-				directories.Add(new MediaDirectory { dir_fullname = path, ShouldExpand = ilb(path).Count > 0 });
+				directories.Add(new MediaDirectory { dir_fullname = path, ShouldExpand = ListEpisodes(path).Count > 0 });
 			return directories;
 		}
 
 		/// <summary>The episodes in a folder, or a one-file series' episode: each video with its metadata document, season and episode ("S01E02" or "1x02").</summary>
-		public static List<MediaEpisode> ilb(string folder)
+		public static List<MediaEpisode> ListEpisodes(string folder)
 		{
 			var episodes = new List<MediaEpisode>();
 			foreach (string file in File.Exists(folder) ? new[] { folder } : Directory.GetFiles(folder))
@@ -45,10 +45,10 @@ namespace VelteVik
 				MetadataDocument document = MetadataDocument.Open(file);
 				episodes.Add(new MediaEpisode
 				{
-					hji = file,
-					hjh = document,
-					hje = match.Success ? match.Groups[1].Value + match.Groups[3].Value : string.Empty,
-					hjf = match.Success ? match.Groups[2].Value + match.Groups[4].Value : string.Empty,
+					VideoFile = file,
+					Metadata = document,
+					Season = match.Success ? match.Groups[1].Value + match.Groups[3].Value : string.Empty,
+					Episode = match.Success ? match.Groups[2].Value + match.Groups[4].Value : string.Empty,
 					Description = document.GetValue("description")
 				});
 			}
@@ -133,16 +133,16 @@ namespace VelteVik
 		public bool ShouldExpand;
 	}
 
-	/// <summary>An episode's video (hji), its metadata document (hjh), season (hje) and episode (hjf).</summary>
+	/// <summary>An episode's video, its metadata document, season and episode.</summary>
 	public sealed class MediaEpisode
 	{
-		public string hji = string.Empty;
+		public string VideoFile = string.Empty;
 
-		public MetadataDocument hjh;
+		public MetadataDocument Metadata;
 
-		public string hje = string.Empty;
+		public string Season = string.Empty;
 
-		public string hjf = string.Empty;
+		public string Episode = string.Empty;
 
 		public string Description = string.Empty;
 	}

@@ -39,12 +39,12 @@ namespace VelteVik
 			series = PluginSerializer.FindCacheByTitle(match.GetSeriesName(), null, true);
 			if (series == null || match.GetEpisodeTitle().Length == 0)
 				return false;
-			foreach (MediaDirectory directory in PluginSerializer.ila(series.ewi))
-				foreach (MediaEpisode known in PluginSerializer.ilb(directory.dir_fullname))
-					if (Common.DirectoryMatcher.Matches(known.hjh.GetValue("title"), match.GetEpisodeTitle()))
+			foreach (MediaDirectory directory in PluginSerializer.ListDirectories(series.ewi))
+				foreach (MediaEpisode known in PluginSerializer.ListEpisodes(directory.dir_fullname))
+					if (Common.DirectoryMatcher.Matches(known.Metadata.GetValue("title"), match.GetEpisodeTitle()))
 					{
-						season = Common.Utils.ParseToInt(known.hje);
-						episode = Common.Utils.ParseToInt(known.hjf);
+						season = Common.Utils.ParseToInt(known.Season);
+						episode = Common.Utils.ParseToInt(known.Episode);
 						return true;
 					}
 			return false;
