@@ -204,20 +204,13 @@ namespace cdUniverse
       try
       {
         string MyPage = string.Empty;
-        try
-        {
-          Comm.CommFetchOptions Options = new Comm.CommFetchOptions();
-          Options.WantCookies = true;
-          MyPage = Comm.PageFetch("http://www.cduniverse.com/?style=ice", Options);
-          Options.Referer = Comm.CommFetchOptions.Referers.Full_URL;
-          Options.CustomRefererURL = "http://www.cduniverse.com/warning.asp?destination=%2FDefault%2Easp%3Fstyle%3Dice";
-          MyPage = Comm.PageFetch("http://www.cduniverse.com/warning.asp?wps=cb2&Decision=I+Agree+%2D+ENTER&CrossOver=&Referer=%2FDefault%2Easp%3Fstyle%3Dice", Options);
-          MyPage = Comm.PageFetch("http://www.cduniverse.com/productinfo.asp?pid=" + sLocalID + "&style=ice", Options);
-        }
-        catch
-        {
-          throw;
-        }
+        Comm.CommFetchOptions Options = new Comm.CommFetchOptions();
+        Options.WantCookies = true;
+        MyPage = Comm.PageFetch("http://www.cduniverse.com/?style=ice", Options);
+        Options.Referer = Comm.CommFetchOptions.Referers.Full_URL;
+        Options.CustomRefererURL = "http://www.cduniverse.com/warning.asp?destination=%2FDefault%2Easp%3Fstyle%3Dice";
+        MyPage = Comm.PageFetch("http://www.cduniverse.com/warning.asp?wps=cb2&Decision=I+Agree+%2D+ENTER&CrossOver=&Referer=%2FDefault%2Easp%3Fstyle%3Dice", Options);
+        MyPage = Comm.PageFetch("http://www.cduniverse.com/productinfo.asp?pid=" + sLocalID + "&style=ice", Options);
 
         // cast
         if (MyPage.Contains(":nowrap;\">Starring"))
@@ -321,20 +314,13 @@ namespace cdUniverse
       try
       {
         string MyPage = string.Empty;
-        try
-        {
-          Comm.CommFetchOptions Options = new Comm.CommFetchOptions();
-          Options.WantCookies = true;
-          MyPage = Comm.PageFetch("http://www.cduniverse.com/?style=ice", Options);
-          Options.Referer = Comm.CommFetchOptions.Referers.Full_URL;
-          Options.CustomRefererURL = "http://www.cduniverse.com/warning.asp?destination=%2FDefault%2Easp%3Fstyle%3Dice";
-          MyPage = Comm.PageFetch("http://www.cduniverse.com/warning.asp?wps=cb2&Decision=I+Agree+%2D+ENTER&CrossOver=&Referer=%2FDefault%2Easp%3Fstyle%3Dice", Options);
-          MyPage = Comm.PageFetch("http://www.cduniverse.com/productinfo.asp?pid=" + sLocalID + "&style=ice", Options);
-        }
-        catch
-        {
-          throw;
-        }
+        Comm.CommFetchOptions Options = new Comm.CommFetchOptions();
+        Options.WantCookies = true;
+        MyPage = Comm.PageFetch("http://www.cduniverse.com/?style=ice", Options);
+        Options.Referer = Comm.CommFetchOptions.Referers.Full_URL;
+        Options.CustomRefererURL = "http://www.cduniverse.com/warning.asp?destination=%2FDefault%2Easp%3Fstyle%3Dice";
+        MyPage = Comm.PageFetch("http://www.cduniverse.com/warning.asp?wps=cb2&Decision=I+Agree+%2D+ENTER&CrossOver=&Referer=%2FDefault%2Easp%3Fstyle%3Dice", Options);
+        MyPage = Comm.PageFetch("http://www.cduniverse.com/productinfo.asp?pid=" + sLocalID + "&style=ice", Options);
 
         // cast
         if (MyPage.Contains(":nowrap;\">Starring"))
