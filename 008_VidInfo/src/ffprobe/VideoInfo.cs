@@ -1519,7 +1519,7 @@ disposition:attached_pic=0
                             if (temp == "codec_name=png")                                     newstream.Kind = StreamKind.Image;
                             if (temp.ToLower().Contains("codec_name=") && temp.ToLower().Contains("jpg"))    newstream.Kind = StreamKind.Image;
                             if (temp.ToLower().Contains("codec_name=") && temp.ToLower().Contains("jpeg"))   newstream.Kind = StreamKind.Image;
-                            if (temp == "DISPOSITION:attached_pic=1")                         newstream.Kind = StreamKind.Image;
+                            if (temp.ToLower() == "disposition:attached_pic=1")                 newstream.Kind = StreamKind.Image;
                             if (temp.ToLower().Contains("tag:mimetype=image/"))               newstream.Kind = StreamKind.Image;
                             if (temp.ToLower().Contains("tag:filename=") && temp.ToLower().EndsWith(".jpg"))   newstream.Kind = StreamKind.Image;
                             if (temp.ToLower().Contains("tag:filename=") && temp.ToLower().EndsWith(".jpeg"))  newstream.Kind = StreamKind.Image;
