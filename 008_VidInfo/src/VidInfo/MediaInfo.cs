@@ -50,12 +50,7 @@ namespace VidInfo
 
         ~MediaInfo()
         {
-            if (MI != null)
-            {
-                MI.Close();
-                MI = null;
-            }
-            Valid = false;
+            CloseInfo(this);
         }
 
         private int _WhichStreamToUseForAudio = -1;
