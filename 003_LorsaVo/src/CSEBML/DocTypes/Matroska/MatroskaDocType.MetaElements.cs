@@ -25,7 +25,8 @@ namespace LorsaVo.CSEBML.DocTypes.Matroska
                 yield return new MatroskaDocMetaElement(MatroskaDocType.Segment.Id, null, null, null, new int[] { MatroskaDocType.EBML.Id }, 53);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.SeekHead.Id, null, null, null, new int[] { MatroskaDocType.Segment.Id }, 98);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.Seek.Id, 0, null, null, new int[] { MatroskaDocType.SeekHead.Id }, 112);
-                yield return new MatroskaDocMetaElement(MatroskaDocType.Seek.Id, 0, null, null, new int[] { MatroskaDocType.SeekHead.Id }, 125);
+                yield return new MatroskaDocMetaElement(MatroskaDocType.SeekID.Id, 0, null, null, new int[] { MatroskaDocType.Seek.Id }, 125);
+                yield return new MatroskaDocMetaElement(MatroskaDocType.SeekPosition.Id, 0, null, null, new int[] { MatroskaDocType.Seek.Id }, 137);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.Info.Id, null, null, null, new int[] { MatroskaDocType.Segment.Id }, 149);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.SegmentUID.Id, 0, null, null, new int[] { MatroskaDocType.Info.Id }, 170);
                 yield return new MatroskaDocMetaElement(MatroskaDocType.SegmentFilename.Id, "\0", null, null, new int[] { MatroskaDocType.Info.Id }, 180);
