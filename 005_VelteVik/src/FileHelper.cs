@@ -1091,7 +1091,7 @@ public sealed partial class FileHelper
         {
             if (FileExists(目標路徑檔))
             {
-                if (DeleteFile(要複製的路徑檔, DeleteMode.Normal, false))
+                if (!直接轉移 || DeleteFile(要複製的路徑檔, DeleteMode.Normal, false))
                 {
                     return true;
                 }

@@ -72,11 +72,13 @@ static partial class VelteVikTests
             Check("GetFiles lists visible files in natural order", files.Length == 2 && files[0].EndsWith("Movie 9.mkv") && files[1].EndsWith("Movie 10.mkv"));
             Check("GetFiles of a missing folder is empty", FileHelper.GetFiles(Path.Combine(Dir, "none"), "*", SearchOption.TopDirectoryOnly, false).Length == 0);
 
-            // Copy and move: no overwrite unless forced; a forced move replaces the target and removes the source
+            // Copy and move: no overwrite unless forced; a forced copy replaces the target and keeps the source, a forced move removes it
             string a = Put("move/a.txt", "new"), b = Put("move/b.txt", "old");
             Check("CopyFile keeps an existing target", !FileHelper.CopyFile(a, b) && File.ReadAllText(b) == "old");
             Check("MoveOrCopyFile refuses an existing target unless forced", !FileHelper.MoveOrCopyFile(a, b, false, false) && File.Exists(a));
-            Check("MoveOrCopyFile forced replaces the target and removes the source", FileHelper.MoveOrCopyFile(a, b, true, false) && !File.Exists(a) && File.ReadAllText(b) == "new");
+            Check("MoveOrCopyFile forced copy replaces the target and keeps the source", FileHelper.MoveOrCopyFile(a, b, true, false) && File.ReadAllText(a) == "new" && File.ReadAllText(b) == "new");
+            Put("move/a.txt", "moved");
+            Check("MoveOrCopyFile forced move replaces the target and removes the source", FileHelper.MoveOrCopyFile(a, b, true, true) && !File.Exists(a) && File.ReadAllText(b) == "moved");
             Check("DeleteDirectory removes a folder with its files", FileHelper.DeleteDirectory(Path.Combine(Dir, "move"), DeleteMode.Normal, false) && !Directory.Exists(Path.Combine(Dir, "move")));
             string moved = Path.GetDirectoryName(Put("moving/old/a.txt", "a"));
             Check("a moved folder is missing at its old path at once", FileHelper.DirectoryExists(moved) && FileHelper.MoveDirectory(moved, moved + "-new") && !FileHelper.DirectoryExists(moved));
