@@ -6,7 +6,7 @@ public sealed partial class OptionsForm : BaseForm
     private void PopulateDurations(ref ComboBox comboBox, string storedValue, int defaultValue, bool includeNone)
     {
         int selectedSeconds = 0;
-        comboBox.DisplayMember = "Text";
+        comboBox.DisplayMember = "Name";
         comboBox.ValueMember = "Val";
         comboBox.Items.Clear();
         if (includeNone)

@@ -79,11 +79,13 @@ static partial class VelteVikTests
         Utils.ifq(registered, "True");
         Utils.ifq(StringTable.emz(-2124381506), "300");
         int stored = 0, standard = 0;
+        string label = null;
         bool named = false;
         WithDialog(main, "gde", options =>
         {
             named = Field<TabPage>(options, "tabPage1").Text == LocalizedStrings.anb() && Field<TabPage>(options, "tabPage6").Text == "tabPage6" && Field<CheckBox>(options, "checkBox2").Text == "checkBox2";
             stored = Seconds(Field<ComboBox>(options, "comboBox6"));
+            label = Field<ComboBox>(options, "comboBox6").Text;
             standard = Seconds(Field<ComboBox>(options, "comboBox7"));
             Field<CheckBox>(options, "checkBox137").Checked = true;
             Field<TextBox>(options, "textBox9").Text = "kept";
@@ -96,7 +98,7 @@ static partial class VelteVikTests
             shown = Field<CheckBox>(options, "checkBox137").Checked && Field<TextBox>(options, "textBox9").Text == "kept";
             Field<Button>(options, "button2").PerformClick();
         });
-        Check("a duration shows its setting, else its default", stored == 300 && standard == 600);
+        Check("a duration shows its setting, else its default, by its label", stored == 300 && standard == 600 && label.StartsWith("5") && label.EndsWith(" Minutes"));
         Check("an option saved is kept after a restart", Utils.ier(option) && shown);
         Check("unregistered, an option of the registered edition is saved off", Utils.ifa(registered) == "False");
         Check("the options show their texts: each control its name, the tabs their own", named);
