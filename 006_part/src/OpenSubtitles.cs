@@ -232,7 +232,8 @@ public class OpenSubtitles : Sublight.Plugins.SubtitleProvider.BaseSubtitleProvi
                                         Log = "... found!";
 
                                         //prescanner
-                                        SubtitleInfo info = CreateSubtitleInfo(subtitle2);
+                                        SubtitleInfo info;
+                                        try { info = CreateSubtitleInfo(subtitle2); } catch { continue; }
                                         if (info != null)
                                         {
                                             try
@@ -253,14 +254,14 @@ public class OpenSubtitles : Sublight.Plugins.SubtitleProvider.BaseSubtitleProvi
 
                                                         if (!String.IsNullOrEmpty(info.Release))
                                                         {
-                                                            if (System.Text.RegularExpressions.Regex.IsMatch(info.Release, String.Format("S0*?{0}E0*?{1}", _mSeason, _mEpisode), System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                                                            if (System.Text.RegularExpressions.Regex.IsMatch(info.Release, String.Format("S0*?{0}E0*?{1}(?!\\d)", _mSeason, _mEpisode), System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                                                             {
                                                                 info.Season = Convert.ToInt16(_mSeason);
                                                                 info.Episode = Convert.ToInt16(_mEpisode);
 
                                                                 clean = true;
                                                             }
-                                                            else if (System.Text.RegularExpressions.Regex.IsMatch(info.Release, String.Format("0*?{0}x0*?{1}", _mSeason, _mEpisode), System.Text.RegularExpressions.RegexOptions.IgnoreCase))
+                                                            else if (System.Text.RegularExpressions.Regex.IsMatch(info.Release, String.Format("0*?{0}x0*?{1}(?!\\d)", _mSeason, _mEpisode), System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                                                             {
                                                                 info.Season = Convert.ToInt16(_mSeason);
                                                                 info.Episode = Convert.ToInt16(_mEpisode);

@@ -131,9 +131,12 @@ static class PluginsTests
             Found("Night Harbour") == "90011:English:NTSC_Film 90012:Brazilian:PAL_Video 90021:German:NTSC_Print 90022:Default:Other"
             && info.Title == "Night Harbour" && info.Year == 2004 && info.Release == "Night.Harbour.2004.DVDRip" && info.PublishDate == new DateTime(2005, 2, 1)
             && info.MediaCount == 1 && info.Publisher == "anna" && info.Imdb == "http://www.imdb.com/title/tt0400001");
-        Check("OpenSubtitles: a series' season and episode: down the series' episode links, only that episode's subtitles (S01E02 or 1x03)",
+        Check("OpenSubtitles: a series' season and episode: down the series' episode links, only that episode's subtitles (S01E02 or 1x03, not S01E12 for episode 1)",
             Found("Harbour Watch", new SearchFilterSeason { Value = "1" }, new SearchFilterEpisode { Value = "2" }) == "90102:English:PAL_Video:1x2"
-            && Found("Harbour Watch", new SearchFilterSeason { Value = "1" }, new SearchFilterEpisode { Value = "3" }) == "90103:English:PAL_Video:1x3");
+            && Found("Harbour Watch", new SearchFilterSeason { Value = "1" }, new SearchFilterEpisode { Value = "3" }) == "90103:English:PAL_Video:1x3"
+            && Found("Harbour Watch", new SearchFilterSeason { Value = "1" }, new SearchFilterEpisode { Value = "1" }) == string.Empty);
+        Check("OpenSubtitles: a subtitle the site lists with no date is left out, the others are found",
+            Found("Harbour Watch", new SearchFilterSeason { Value = "1" }, new SearchFilterEpisode { Value = "12" }) == "90112:English:PAL_Video:1x12");
         Check("OpenSubtitles: the host's language and result-count filters",
             Found("Night Harbour", new SearchFilterLanguage { Value = "German" }) == "90021:German:NTSC_Print"
             && Found("Night Harbour", new SearchFilterMaxResults { Value = "1" }) == "90011:English:NTSC_Film");
